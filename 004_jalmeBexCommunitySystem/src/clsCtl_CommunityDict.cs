@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using jalmeBex;
 using System.Data;
 using jalmeBex.CommunitySystemVO;
+using jalmeBex.Ehr.ValueObject;
 using jalmeBex.Pub.Utility;
 
 using System.Windows.Forms;

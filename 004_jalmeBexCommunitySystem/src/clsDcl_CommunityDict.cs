@@ -4,6 +4,8 @@ using jalmeBex;
 using CommunitySystem_DictServer_IWcf;
 using CommunityModule_InfMenagementServer_IWcf;
 using jalmeBex.CommunitySystemVO;
+using jalmeBex.Ehr.ValueObject;
+using jalmeBex.Ehr.InfectionDiseases.Gui;
 
 namespace jalmeBex.CommunitySystem
 {
@@ -98,8 +100,8 @@ namespace jalmeBex.CommunitySystem
             Inf_clsInfectionRecordServ ofbj = jalmeBex.Base.ObjectGenerator.
                 clsServiceProxyFactory.Create<Inf_clsInfectionRecordServ>();
             return ofbj.m_lngGetInfectionAlias(objPrincipal
-                                                    , out p_dtResult
-                                                    , jalmeBex.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR);
+                                                    , jalmeBex.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR
+                                                    , out p_dtResult);
         }
 
         /// <summary>

@@ -714,6 +714,7 @@ namespace VBoxLib
 		[PreserveSig]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public virtual extern ulong ExportPrintTemplateAddressPRINEMEX(int film_width, int film_height);
+		[DispId(136)][PreserveSig][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] public virtual extern ulong ExportPrintTemplateAddressSZU(int film_width, int film_height);
 
 		[PreserveSig]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

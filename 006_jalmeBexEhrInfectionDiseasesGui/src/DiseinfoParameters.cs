@@ -4,9 +4,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 {
     public class DiseinfoParameters
     {
-        public static string Url { get; set; } = @"http://203.0.113.16:8091/postReport/saveSymptom";
+        public static string Url { get; set; } = System.Configuration.ConfigurationManager.AppSettings["DiseinfoUploadUrl"] ?? @"http://203.0.113.16:8091/postReport/saveSymptom";
 
-        public static string appId { get; set; } = @"<app-id>";
+        public static string appId { get; set; } = System.Configuration.ConfigurationManager.AppSettings["DiseinfoUploadAppId"] ?? @"<app-id>";
 
         public static string userAccount { get; set; } = "370105044";
 

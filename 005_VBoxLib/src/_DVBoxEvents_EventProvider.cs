@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace VBoxLib
+{
+    sealed partial class _DVBoxEvents_EventProvider
+    {
+        /// <summary>
+        /// Dispose runs this through its reflection call to Finalize: every sink helper still
+        /// connected is unadvised and the connection point released, so the control stops calling
+        /// into this provider.
+        /// </summary>
+        ~_DVBoxEvents_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (_DVBoxEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+    }
+}

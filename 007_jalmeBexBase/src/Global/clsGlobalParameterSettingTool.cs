@@ -1,0 +1,32 @@
+using System;
+
+using jalmeBex.Base.ObjectGenerator;
+using jalmeBex.Ehr.Base.Gui;
+
+namespace jalmeBex.Base.Global.Info
+{
+    /// <summary>
+    /// 系统参数
+    /// </summary>
+    public static class clsGlobalParameterSettingTool
+    {
+        /// <summary>
+        /// 取系统参数值. "0" (off) when the parameter is not set or the look-up fails.
+        /// </summary>
+        public static string s_strGetSysParameterValue(string p_strParamCode, string p_strHospitalId)
+        {
+            string strValue = null;
+            try
+            {
+                long lngRes = clsServiceProxyFactory.Create<Inf_clsCommonQuery>().m_lngGetSysParameter(p_strParamCode, p_strHospitalId, out strValue);
+                if (lngRes <= 0) strValue = null;
+            }
+            catch (Exception ex)
+            {
+                new jalmeBex.Pub.Utility.clsLogText().LogError(ex);
+                strValue = null;
+            }
+            return string.IsNullOrEmpty(strValue) ? "0" : strValue;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+// Stand-in for the outside UI controls library SelsaTra.Forms (combo box and grid controls),
+// with only the members this program calls.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SelsaTra.Forms.Controls
+{
+    /// <summary>
+    /// Drop-down list whose SelectedValue is the ValueMember text of the chosen row.
+    /// </summary>
+    public class UCComboBox : UserControl
+    {
+        private readonly ComboBox m_cboList = new ComboBox();
+        private string m_strSelectedValue = "";
+
+        public UCComboBox()
+        {
+            m_cboList.DropDownStyle = ComboBoxStyle.DropDownList;
+            m_cboList.Dock = DockStyle.Fill;
+            this.Controls.Add(m_cboList);
+            this.Size = new Size(141, 25);
+        }
+
+        public Color BorderColor { get; set; }
+
+        public Color HotColor { get; set; }
+
+        public string Placeholder { get; set; }
+
+        public object DataSource
+        {
+            get { return m_cboList.DataSource; }
+            set
+            {
+                m_cboList.DataSource = value;
+                if (value != null && m_strSelectedValue != "") SelectedValue = m_strSelectedValue;
+            }
+        }
+
+        public string DisplayMember
+        {
+            get { return m_cboList.DisplayMember; }
+            set { m_cboList.DisplayMember = value; }
+        }
+
+        public string ValueMember
+        {
+            get { return m_cboList.ValueMember; }
+            set { m_cboList.ValueMember = value; }
+        }
+
+        /// <summary>
+        /// Value of the chosen row as text; setting it chooses the row with that value.
+        /// </summary>
+        public string SelectedValue
+        {
+            get
+            {
+                if (m_cboList.DataSource == null) return m_strSelectedValue;
+                object objValue = m_cboList.SelectedValue;
+                return objValue == null || objValue is DBNull ? "" : objValue.ToString();
+            }
+            set
+            {
+                m_strSelectedValue = value ?? "";
+                if (m_cboList.DataSource != null && !string.IsNullOrEmpty(m_cboList.ValueMember))
+                {
+                    m_cboList.SelectedValue = m_strSelectedValue;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Grid with an outside border colour.
+    /// </summary>
+    public class UCDataGridView : DataGridView
+    {
+        public Color OutSideBorderColor { get; set; }
+    }
+}
