@@ -4,6 +4,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using jalmeBex.Base.Global.Info;
 using jalmeBex.Ehr.InfectionDiseases.Gui;
 using jalmeBex.Ehr.ValueObject;
 using Platform;
@@ -18,6 +19,7 @@ namespace Program.Tests
 
         public UploadTests()
         {
+            clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR = "0001";
             Uri url = new Uri(InfetionParameters.Url);
             Assert.Equal("127.0.0.1", url.Host);
             m_objPlatform = new PlatformServer(url.Port, InfetionParameters.reportRegion, InfetionParameters.reportDept,
@@ -46,15 +48,18 @@ namespace Program.Tests
                 m_strPatientAddressCounty_vchr = p_strCounty,
                 m_strPatientAddressTown_vchr = p_strTown,
                 m_intPatientBeyond_int = 1,
-                m_intPatientCareer_int = "08",
-                m_strPatientCareer = "农民",
+                m_intPatientCareer_int = "12",
                 m_dtmReportdate_dat = now,
                 m_dtmExamineDate_dat = now,
                 m_dtmIllDate_dat = now.AddDays(-2),
                 m_intIllType1_int = 2,
                 m_intIllType2_int = 1,
-                m_intInfectioncontent_int = 0,
-                m_strInfectioncontent = "",
+                m_intReportType_int = 1,
+                m_intInfectionType_int = 46,
+                m_intInfectioncontent_int = 1103,
+                m_strInfectioncontent = "病毒性肝炎",
+                m_intInfectionNode_int = 110302,
+                m_strInfectionNode = "乙型肝炎",
             };
         }
 
@@ -79,6 +84,33 @@ namespace Program.Tests
             Assert.Equal(1, svc.m_lngUploadedStatus(seqId.ToString(), "1"));
             Assert.Equal("1", m_objQuery(svc, seqId).m_strUploadInt);
             Assert.Contains("\"name\":\"上传测试\"", File.ReadAllText(m_strOutFile));
+        }
+
+        [Fact]
+        public void ConvertAppliesLocalCodes()
+        {
+            clsInfectionRecord_VO card = m_objCard("本地", "天桥区", "北坦街道");
+            card.m_intPatientBeyond_int = 2;
+            InfectionUpload_Vo vo = InfectionConvert.Convert(card);
+            Assert.Equal("370105006", vo.regionId);
+            Assert.Equal("0", vo.residenceTypeCode);
+            Assert.Equal("02", vo.addressTypeCode);
+            Assert.Equal("12", vo.typeCode);
+            Assert.Equal("1", vo.sexCode);
+            Assert.Equal("020302", vo.diagnosisCode);
+            Assert.Equal("", vo.diseaseOther);
+            Assert.Equal("", vo.deadDate);
+
+            card = m_objCard("外地", "历下区", "解放路街道");
+            card.m_intInfectionNode_int = 0;
+            card.m_strInfectionNode = null;
+            card.m_intInfectioncontent_int = 1301;
+            card.m_strInfectioncontent = "水痘";
+            vo = InfectionConvert.Convert(card);
+            Assert.Equal("370102001", vo.regionId);
+            Assert.Equal("1", vo.residenceTypeCode);
+            Assert.Equal("", vo.diagnosisCode);
+            Assert.Equal("水痘", vo.diseaseOther);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using jalmeBex.Base.Gui;
 using jalmeBex.CommunitySystemVO;
+using jalmeBex.Ehr.ValueObject;
 
 namespace jalmeBex.CommunitySystem
 {

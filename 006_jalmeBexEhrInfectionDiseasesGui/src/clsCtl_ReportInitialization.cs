@@ -21,13 +21,14 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// A box is shown ticked or unticked by pointing a picture control's filename at one of
         /// these two images. Both files must exist in the Picture folder under the startup path.
         /// </summary>
-        private static string m_strSelectedBox = Application.StartupPath + "\\Picture\\SelectedBox.BMP";
-        private static string m_strNotSelectedBox = Application.StartupPath + "\\Picture\\NotSelectedBox.BMP";
+        private static string m_strSelectedBox = Path.Combine(Application.StartupPath, "Picture", "SelectedBox.BMP");
+        private static string m_strNotSelectedBox = Path.Combine(Application.StartupPath, "Picture", "NotSelectedBox.BMP");
+        private static string m_strTempBitmap = Path.Combine(Path.GetTempPath(), "TempBitmap");
                 
         /// <summary>
         /// General infectious disease card. Single choices tick boxes by swapping picture
         /// filenames. Multi-option lists are drawn as bitmaps into the temporary files
-        /// C:\TempBitmap1.bmp to C:\TempBitmap5.bmp, which the picture controls then show.
+        /// TempBitmap1.bmp to TempBitmap5.bmp in the temporary folder, which the picture controls then show.
         /// </summary>
         public static void m_mthReportInitial(ref DataWindowControl p_dwView, clsInfectionRecord_VO p_objVO)
         {            
@@ -179,7 +180,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 m_strNotSelectedBox, dtbDictSet, 135, intCareerArr.Length, intCareerArr,
                 intBitMapKind);
             //添加Bitmap
-            p_dwView.Modify("p_career.filename = 'C:\\TempBitmap" + intBitMapKind.ToString() +
+            p_dwView.Modify("p_career.filename = '" + m_strTempBitmap + intBitMapKind.ToString() +
              ".bmp'");
 
             #endregion
@@ -229,7 +230,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             m_mthDrawBitamp(new Size(intWidth, intHeight), m_strSelectedBox,
                 m_strNotSelectedBox, dtbDictSet, 45, intCareerArr.Length, intCareerArr,intBitMapKind);
             //添加Bitmap  
-            p_dwView.Modify("p_infectionfirst.filename ='C:\\TempBitmap" +
+            p_dwView.Modify("p_infectionfirst.filename ='" + m_strTempBitmap +
                 intBitMapKind.ToString() + ".bmp'");
 
             //第2例
@@ -243,7 +244,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             m_mthDrawBitamp(new Size(intWidth, intHeight), m_strSelectedBox,
                 m_strNotSelectedBox, dtbDictSet, 46, intCareerArr.Length, intCareerArr,intBitMapKind);
             //添加Bitmap  
-            p_dwView.Modify("p_infectionsecond.filename ='C:\\TempBitmap" +
+            p_dwView.Modify("p_infectionsecond.filename ='" + m_strTempBitmap +
                 intBitMapKind.ToString() + ".bmp'");
 
             //第3例
@@ -256,7 +257,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 m_strNotSelectedBox, dtbDictSet, 47, intCareerArr.Length, intCareerArr,
                 intBitMapKind);
             //添加Bitmap  
-            p_dwView.Modify("p_infectionthird.filename ='C:\\TempBitmap" +
+            p_dwView.Modify("p_infectionthird.filename ='" + m_strTempBitmap +
                 intBitMapKind.ToString() + ".bmp'");
 
             //选中其他时
@@ -277,7 +278,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     m_strNotSelectedBox, dataView.ToTable(), 48, intCareerArr.Length, intCareerArr,
                     intBitMapKind);
                 //添加Bitmap
-                p_dwView.Modify("p_infectionother.filename ='C:\\TempBitmap" +
+                p_dwView.Modify("p_infectionother.filename ='" + m_strTempBitmap +
                     intBitMapKind.ToString() + ".bmp'");
             }
 
@@ -864,7 +865,6 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             else if (objVO.m_strNT4GRESEARCHWORKPLACE_CHR == "4")
                 p_dwView.Modify("nt4gplace4.filename = '" + m_strSelectedBox + "'");
             p_dwView.Modify("nt4cresearchpost.text = '" + objVO.m_strNT4GRESEARCHPOST_VCHR + "'");
-            p_dwView.Modify("nt4cresearchname.text = '" + objVO.m_strNT4GRESEARCHPOST_VCHR + "'");
             p_dwView.Modify("nt4cspeakername.text = '" + objVO.m_strNT4CSPEAKERNAME + "'");
             if (objVO.m_strNT4DSPEAKERUNIT_CHR == "1")
                 p_dwView.Modify("nt4dspeakerunit1.filename = '" + m_strSelectedBox + "'");
@@ -1110,7 +1110,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 
             p_dwView.Modify("t_highresulthivessec1.text = '" + m_strGetExistNum(p_objVO.m_intHIGHRESULTHIVESSEC_INT,3) + "'");
 
-            p_dwView.Modify("t_highresultmeaslessec1.text = '" + m_strGetExistNum(p_objVO.m_intHIGHRESULTHIVESSEC_INT,3) + "'");
+            p_dwView.Modify("t_highresultmeaslessec1.text = '" + m_strGetExistNum(p_objVO.m_intHIGHRESULTMEASLESSEC_INT,3) + "'");
 
             p_dwView.Modify("t_iscollectvirus.text = '" + m_strGetExistNum(p_objVO.m_intISCOLLECTVIRUS_INT,2) + "'");
 
@@ -2283,9 +2283,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 
         /// <summary>
         /// Draws one dictionary-driven option list as a picture and saves it as
-        /// C:\TempBitmap{p_intNum}.bmp. The caller then points a picture control at that same path,
+        /// TempBitmap{p_intNum}.bmp in the temporary folder. The caller then points a picture control at that same path,
         /// so p_intNum must match the number used in the caller's Modify. The file is overwritten
-        /// on every call, and the process needs write access to the root of drive C.
+        /// on every call.
         /// </summary>
         public static void m_mthDrawBitamp(Size p_szBmpSize, string p_strSelectedBox,
             string p_strNotSelectedBox, DataTable p_dtbDict,int p_intDictKind,int p_intLevel,
@@ -2317,7 +2317,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 new Font("宋体", 10), new Size(2, 3), false,bmpTemp.Width);
 
             //保存Bitmap对象          
-            bmpTemp.Save("C:\\TempBitmap" + p_intNum.ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+            bmpTemp.Save(m_strTempBitmap + p_intNum.ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
         } 
 
         /// <summary>
@@ -2330,7 +2330,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             {
                 // This builds the same path as m_mthDrawBitamp, so p_intNum must be the number
                 // used when the bitmap was drawn.
-                string strFileName = "C:\\TempBitmap" + p_intNum.ToString() + ".bmp";
+                string strFileName = m_strTempBitmap + p_intNum.ToString() + ".bmp";
                 // File.Delete does not throw for a file that does not exist. Other failures, such
                 // as a file still in use, are shown in a message box instead of being passed to
                 // the caller.

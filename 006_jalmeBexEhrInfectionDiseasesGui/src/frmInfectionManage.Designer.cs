@@ -205,9 +205,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // 
             // m_chkDate
             // 
-            this.m_chkDate.AutoSize = true;
             this.m_chkDate.Location = new System.Drawing.Point(8, 22);
             this.m_chkDate.Name = "m_chkDate";
+            this.m_chkDate.Size = new System.Drawing.Size(80, 20);
             this.m_chkDate.TabIndex = 2;
             this.m_chkDate.Text = "按日期：";
             this.m_chkDate.UseVisualStyleBackColor = true;
@@ -243,9 +243,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // 
             // m_chkDept
             // 
-            this.m_chkDept.AutoSize = true;
             this.m_chkDept.Location = new System.Drawing.Point(350, 22);
             this.m_chkDept.Name = "m_chkDept";
+            this.m_chkDept.Size = new System.Drawing.Size(80, 20);
             this.m_chkDept.TabIndex = 6;
             this.m_chkDept.Text = "按科室：";
             this.m_chkDept.UseVisualStyleBackColor = true;
@@ -260,9 +260,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // 
             // m_chkDoctor
             // 
-            this.m_chkDoctor.AutoSize = true;
             this.m_chkDoctor.Location = new System.Drawing.Point(540, 22);
             this.m_chkDoctor.Name = "m_chkDoctor";
+            this.m_chkDoctor.Size = new System.Drawing.Size(80, 20);
             this.m_chkDoctor.TabIndex = 8;
             this.m_chkDoctor.Text = "按医生：";
             this.m_chkDoctor.UseVisualStyleBackColor = true;
@@ -279,9 +279,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // 
             // m_chkName
             // 
-            this.m_chkName.AutoSize = true;
             this.m_chkName.Location = new System.Drawing.Point(8, 54);
             this.m_chkName.Name = "m_chkName";
+            this.m_chkName.Size = new System.Drawing.Size(80, 20);
             this.m_chkName.TabIndex = 10;
             this.m_chkName.Text = "按姓名：";
             this.m_chkName.UseVisualStyleBackColor = true;
@@ -296,9 +296,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // 
             // m_chkAddress
             // 
-            this.m_chkAddress.AutoSize = true;
             this.m_chkAddress.Location = new System.Drawing.Point(222, 54);
             this.m_chkAddress.Name = "m_chkAddress";
+            this.m_chkAddress.Size = new System.Drawing.Size(80, 20);
             this.m_chkAddress.TabIndex = 12;
             this.m_chkAddress.Text = "按地址：";
             this.m_chkAddress.UseVisualStyleBackColor = true;
@@ -313,9 +313,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // 
             // m_chkAge
             // 
-            this.m_chkAge.AutoSize = true;
             this.m_chkAge.Location = new System.Drawing.Point(540, 54);
             this.m_chkAge.Name = "m_chkAge";
+            this.m_chkAge.Size = new System.Drawing.Size(80, 20);
             this.m_chkAge.TabIndex = 14;
             this.m_chkAge.Text = "按年龄：";
             this.m_chkAge.UseVisualStyleBackColor = true;

@@ -65,6 +65,7 @@ namespace jalmeBex.Ehr.ValueObject
         public int m_intISSENDHIGHSEC_INT;
         public int m_intWHICHLABLEVERSEC_INT;
         public int m_intHIGHRESULTHIVESSEC_INT;
+        public int m_intHIGHRESULTMEASLESSEC_INT;
         public int m_intISCOLLECTVIRUS_INT;
         public int m_intLABLEVELVIRUS_INT;
         public int m_intSAMPLETYPE_INT;
