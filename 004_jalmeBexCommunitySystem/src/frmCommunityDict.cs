@@ -70,12 +70,12 @@ namespace jalmeBex.CommunitySystem
         }
 
         /// <summary>
-        /// 展开时载入下级条目（节点下只有占位空节点时）
+        /// 展开时载入下级条目（节点下首个为占位空节点时；未展开前新增的子级排在它之后，一并重载）
         /// </summary>
         private void m_trv_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
             TreeNode tn = e.Node;
-            if (tn.Nodes.Count != 1 || tn.Nodes[0].Tag != null) return;
+            if (tn.Nodes.Count == 0 || tn.Nodes[0].Tag != null) return;
             clsCommunityDict_VO objVO = tn.Tag as clsCommunityDict_VO;
             if (objVO == null) return;
             m_objController.m_mthGetSelectSubNode(objVO.m_intCommunityDictSeq, tn);
@@ -128,11 +128,6 @@ namespace jalmeBex.CommunitySystem
 
         private void cmdSave_Click(object sender, EventArgs e)
         {
-            if (txtDictName.Text.Trim().Length == 0)
-            {
-                MessageBox.Show("请输入字典名称！", "提示");
-                return;
-            }
             clsCommunityDict_VO objSelected = m_objSelectedVO;
             clsCommunityDict_VO objVO = new clsCommunityDict_VO();
             objVO.m_strCommunityDictName = txtDictName.Text.Trim();
@@ -168,8 +163,6 @@ namespace jalmeBex.CommunitySystem
                 MessageBox.Show("请选择要删除的字典条目！", "提示");
                 return;
             }
-            if (MessageBox.Show("确定删除【" + m_trvCommunityDict.SelectedNode.Text + "】？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                return;
             m_objController.m_mthDelDict(m_trvCommunityDict);
         }
 
@@ -184,11 +177,6 @@ namespace jalmeBex.CommunitySystem
                 m_txtDictCode.Enabled = true;
                 cmdAlter.Text = "确定";
                 m_txtDictCode.Focus();
-                return;
-            }
-            if (m_txtDictCode.Text.Trim().Length == 0)
-            {
-                MessageBox.Show("请输入字典代号！", "提示");
                 return;
             }
             m_objController.m_mthAlterDictCode(m_txtDictCode.Text.Trim());
@@ -206,11 +194,6 @@ namespace jalmeBex.CommunitySystem
             if (objSelected == null || m_objController.m_dtInfecAlias == null)
             {
                 MessageBox.Show("请先选择疾病！", "提示");
-                return;
-            }
-            if (txtAlias.Text.Trim().Length == 0)
-            {
-                MessageBox.Show("请输入别名！", "提示");
                 return;
             }
             clsInfectionAlias_VO objAlias = new clsInfectionAlias_VO();

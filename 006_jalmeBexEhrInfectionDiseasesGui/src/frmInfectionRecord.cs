@@ -452,18 +452,6 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// <summary>
         /// 保存前检查：病名必须选定
         /// </summary>
-        private bool m_blnValidate()
-        {
-            clsInfectionRecord_VO objVO;
-            m_mthGetVOFromView(out objVO);
-            if (objVO.m_intInfectioncontent_int <= 0)
-            {
-                MessageBox.Show("请选择疾病名称！", "传染病报告", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return false;
-            }
-            return true;
-        }
-
         #endregion 显示与取值
 
         #region Event
@@ -566,7 +554,6 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// </summary>
         private void m_cmdSave_Click(object sender, EventArgs e)
         {
-            if (!m_blnValidate()) return;
             if (m_objController.m_lngSaveReport() > 0)
             {
                 m_cmdModify.Enabled = true;
@@ -583,7 +570,6 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// </summary>
         private void m_cmdModify_Click(object sender, EventArgs e)
         {
-            if (!m_blnValidate()) return;
             if (m_objController.m_lngSeqID <= 0)
             {
                 if (m_objShownVO == null) return;
@@ -649,7 +635,6 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 m_cmdAudit.Text = "确认审核";
                 return;
             }
-            if (!m_blnValidate()) return;
             clsInfectionRecord_VO objVO;
             m_mthGetVOFromView(out objVO);
             if (m_objController.m_lngUpdateReport(objVO) > 0)
@@ -667,8 +652,6 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// </summary>
         private void m_cmdNotInfection_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("确定该病人不是传染病？", "传染病报告", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                return;
             if (m_objController.m_lngSaveNotInfection() > 0)
             {
                 this.DialogResult = DialogResult.Yes;

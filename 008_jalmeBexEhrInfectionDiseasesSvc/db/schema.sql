@@ -25,7 +25,7 @@ CREATE TABLE bse_dict (
     PRIMARY KEY (dictkind_chr, dictseqid_chr)
 );
 CREATE INDEX ix_dict_seq ON bse_dict (dictseqid_chr);
-CREATE SEQUENCE seq_dict START 100000;        -- 004 新增字典节点的序号
+CREATE SEQUENCE seq_dict START 1000000;       -- 004 新增字典节点的序号
 
 CREATE TABLE bse_dept (
     deptid_chr     varchar(10) PRIMARY KEY,

@@ -18,6 +18,8 @@ namespace jalmeBex
         public static void Main()
         {
             Application.EnableVisualStyles();
+            // 与 .NET 的默认处理一致：界面事件中未处理的异常显示出来，程序继续运行
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Run(new frmMain());
         }
 
@@ -56,6 +58,7 @@ namespace jalmeBex
         {
             this.Text = "传染病报告";
             this.IsMdiContainer = true;
+            this.Size = new System.Drawing.Size(1200, 850);
             this.WindowState = FormWindowState.Maximized;
             MenuStrip mnuMain = new MenuStrip();
             foreach (string strMenu in s_strMenuArr)

@@ -78,5 +78,31 @@ namespace SelsaTra.Forms.Controls
     public class UCDataGridView : DataGridView
     {
         public Color OutSideBorderColor { get; set; }
+
+        /// <summary>
+        /// As on .NET, a click does not edit a check box cell when the grid is edited only programmatically
+        /// (Mono's grid would toggle it).
+        /// </summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            if (EditMode != DataGridViewEditMode.EditProgrammatically) base.OnCellContentClick(e);
+        }
+
+        /// <summary>
+        /// As on .NET, a check box cell whose value is the column's TrueValue shows ticked (Mono's grid only ticks bool values).
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            DataGridViewCheckBoxColumn col = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] as DataGridViewCheckBoxColumn : null;
+            if (col != null && col.TrueValue != null && !(e.Value is bool))
+            {
+                e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                Rectangle rect = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
+                ControlPaint.DrawCheckBox(e.Graphics, rect, col.TrueValue.Equals(e.Value) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+                e.Handled = true;
+                return;
+            }
+            base.OnCellPainting(e);
+        }
     }
 }
