@@ -4,8 +4,10 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using jalmeBex.Base.Global.Info;
+using jalmeBex.Base.ObjectGenerator;
 using jalmeBex.Ehr.InfectionDiseases.Gui;
 using jalmeBex.Ehr.ValueObject;
 using Sybase.DataWindow;
@@ -176,18 +178,34 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void HepatitisCardPrintsCircledOptionNumbers()
+        public void StoredHepatitisCardPrintsFromThePrintScreen()
         {
-            DataWindowControl dw = new DataWindowControl();
-            clsCtl_ReportInitialization.m_mthReportInitial(ref dw, new clsVirusHepatitisRecord_VO
+            // The sheet is stored as its screen would store it, and printed from frmPrintSelected as the card screens open it.
+            string strPatient = "PR" + DateTime.Now.Ticks % 1000000000, strDate = "2024-05-06 10:00:00";
+            long lngSeq;
+            clsServiceProxyFactory.Create<Inf_clsVirusHepatitisRecordServ>().m_lngSaveVirusRepord(null, new clsVirusHepatitisRecord_VO
             {
+                m_strPatientID_chr = strPatient, m_strRecordDate_dat = strDate, m_intStatus_int = 1,
                 m_strCasecode_chr = " H01 ", m_strPatientname_vchr = "钱六", m_strPatientSex = "女",
                 m_intReportorGaniLevel_int = 3, m_datPatientBirthday_dat = new DateTime(1980, 1, 2)
-            });
-            Assert.Equal("H01", dw.Describe("t_casecode.text"));
-            Assert.Equal("钱六", dw.Describe("t_patientname.text"));
-            Assert.Equal("②", dw.Describe("t_sex.text"));
-            Assert.Equal("③", dw.Describe("t_reportorganilevel.text"));
+            }, "0001", out lngSeq);
+            clsInfectionRecord_VO objCard = m_objCard(1103, 110302, new DateTime(1980, 1, 2));
+            objCard.m_strPatientID_chr = strPatient;
+            objCard.m_strRecordDate_dat = strDate;
+            using (frmPrintSelected frm = new frmPrintSelected(objCard, false, 110302, 1))
+            using (Timer objTimer = new Timer { Interval = 200 })
+            {
+                frm.Show();
+                objTimer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text.StartsWith("打印预览")).ToArray()) f.Close(); };
+                objTimer.Start();
+                ((Button)frm.Controls.Find("m_cmdPrint", true)[0]).PerformClick();
+                Assert.Equal("H01", frm.m_dwView.Describe("t_casecode.text"));
+                Assert.Equal("钱六", frm.m_dwView.Describe("t_patientname.text"));
+                Assert.Equal("②", frm.m_dwView.Describe("t_sex.text"));
+                Assert.Equal("③", frm.m_dwView.Describe("t_reportorganilevel.text"));
+            }
+            for (int m = 1; m <= 5; m++)
+                clsCtl_ReportInitialization.m_mthDelBitmap(m);
         }
 
         [Fact]

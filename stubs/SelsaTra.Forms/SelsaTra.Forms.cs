@@ -6,15 +6,12 @@ using System.Windows.Forms;
 namespace SelsaTra.Forms
 {
     /// <summary>
-    /// Message box. s_fnShow, when set (e.g. by a test), answers instead of the modal dialog.
+    /// Message box.
     /// </summary>
     public static class clsMessageBox
     {
-        public static Func<string, DialogResult> s_fnShow;
-
         public static DialogResult Show(string text)
         {
-            if (s_fnShow != null) return s_fnShow(text);
             return MessageBox.Show(text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
