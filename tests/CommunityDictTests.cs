@@ -10,7 +10,6 @@ using jalmeBex.Base.Global.Info;
 using jalmeBex.CommunitySystem;
 using jalmeBex.CommunitySystemVO;
 using jalmeBex.Ehr.ValueObject;
-using Npgsql;
 using Xunit;
 
 namespace Program.Tests
@@ -41,8 +40,8 @@ namespace Program.Tests
         {
             m_tmr.Dispose();
             foreach (Form f in m_lstForms) f.Dispose();
-            m_mthExec("DELETE FROM bse_dict WHERE dictname_vchr LIKE '%' || @p0", m_strId);
-            m_mthExec("DELETE FROM inf_alias WHERE aliasname LIKE '%' || @p0", m_strId);
+            Db.Query("DELETE FROM bse_dict WHERE dictname_vchr LIKE '%' || @p0", m_strId);
+            Db.Query("DELETE FROM inf_alias WHERE aliasname LIKE '%' || @p0", m_strId);
         }
 
         private string N(string p_strPrefix)
@@ -53,17 +52,6 @@ namespace Program.Tests
         private static object m_objField(object o, string p_strName)
         {
             return o.GetType().GetField(p_strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static object m_mthExec(string p_strSql, params object[] p_objParams)
-        {
-            using (NpgsqlConnection conn = new NpgsqlConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]))
-            {
-                conn.Open();
-                NpgsqlCommand cmd = new NpgsqlCommand(p_strSql, conn);
-                for (int i = 0; i < p_objParams.Length; i++) cmd.Parameters.AddWithValue("p" + i, p_objParams[i]);
-                return cmd.ExecuteScalar();
-            }
         }
 
         private frmCommunityDict m_frmOpen()
@@ -97,13 +85,13 @@ namespace Program.Tests
 
         private void m_mthNewRoot(string p_strName, string p_strCode)
         {
-            m_mthExec("INSERT INTO bse_dict (dictseqid_chr, dictname_vchr, dictcode_vchr) VALUES (nextval('seq_dict'), @p0, @p1)", p_strName, p_strCode);
+            Db.Query("INSERT INTO bse_dict (dictseqid_chr, dictname_vchr, dictcode_vchr) VALUES (nextval('seq_dict'), @p0, @p1)", p_strName, p_strCode);
         }
 
         [Fact]
         public void TreesLoadExpandAndShowCodesOfSelectedNode()
         {
-            m_mthExec("INSERT INTO bse_dict (dictseqid_chr, dictkind_chr, dictname_vchr, dictcode_vchr, dictdefinecode_vchr, jxcode_chr, pycode_chr, wbcode_chr) VALUES (nextval('seq_dict'), 201, @p0, 'K1', 'D1', 'J1', 'P1', 'W1')", N("病"));
+            Db.Query("INSERT INTO bse_dict (dictseqid_chr, dictkind_chr, dictname_vchr, dictcode_vchr, dictdefinecode_vchr, jxcode_chr, pycode_chr, wbcode_chr) VALUES (nextval('seq_dict'), 201, @p0, 'K1', 'D1', 'J1', 'P1', 'W1')", N("病"));
             frmCommunityDict frm = m_frmOpen();
             Assert.Contains(frm.m_trvCommunityDict.Nodes.Cast<TreeNode>(), x => x.Text == "法定传染病");
             Assert.DoesNotContain(frm.m_trvCommunityDict.Nodes.Cast<TreeNode>(), x => x.Text == "性别(GB/T 2261.1)");
@@ -210,10 +198,10 @@ namespace Program.Tests
         public void AliasRefusalIsPerTypeAndSaveSendsOnlyAddedAndDeletedRows()
         {
             string strAlias = N("慢");
-            m_mthExec("INSERT INTO inf_alias VALUES (20101, @p0, '2', '0001'), (20102, @p0, '2', '0001')", strAlias);
+            Db.Query("INSERT INTO inf_alias VALUES (20101, @p0, '2', '0001'), (20102, @p0, '2', '0001')", strAlias);
             frmCommunityDict frm = m_frmOpen();
             clsCtl_CommunityDict objCtl = m_objCtl(frm);
-            m_mthExec("DELETE FROM inf_alias WHERE infectionid = 20102 AND aliasname = @p0", strAlias); // 界面里该行未改动
+            Db.Query("DELETE FROM inf_alias WHERE infectionid = 20102 AND aliasname = @p0", strAlias); // 界面里该行未改动
             frm.m_cboAliasType.SelectedIndex = 1;
             objCtl.m_mthAddNewDataRow(new clsInfectionAlias_VO { m_lngInfectionID = 20103, m_strInfectionAlias = strAlias });
             Assert.Equal(new[] { "已存在相同的别名！" }, m_lstMsg);
@@ -223,7 +211,7 @@ namespace Program.Tests
 
             Assert.True(objCtl.m_blnSaveInfectionAlais());
             Assert.Null(objCtl.m_dtInfecAlias.GetChanges());
-            Assert.Equal("20103:1", m_mthExec("SELECT string_agg(infectionid || ':' || diseasetype, ',') FROM inf_alias WHERE aliasname = @p0", strAlias));
+            Assert.Equal("20103:1", Db.Query("SELECT string_agg(infectionid || ':' || diseasetype, ',') FROM inf_alias WHERE aliasname = @p0", strAlias).Rows[0][0]);
         }
 
         [Fact]

@@ -9,14 +9,12 @@ using jalmeBex.Base.Global.Info;
 using jalmeBex.Base.ObjectGenerator;
 using jalmeBex.Ehr.InfectionDiseases.Gui;
 using jalmeBex.Ehr.ValueObject;
-using Npgsql;
 using Xunit;
 
 namespace Program.Tests
 {
     public class ReportCardTests
     {
-        private const string ConnStr = "Host=127.0.0.1;Port=5432;Database=his;Username=his;Password=his";
         private readonly string m_strId = "RC" + DateTime.Now.Ticks % 100000000000000;
 
         public ReportCardTests()
@@ -24,24 +22,11 @@ namespace Program.Tests
             clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR = "0001";
         }
 
-        private static DataTable m_dtQuery(string p_strSql, params object[] p_objParams)
-        {
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConnStr))
-            {
-                conn.Open();
-                NpgsqlCommand cmd = new NpgsqlCommand(p_strSql, conn);
-                for (int i = 0; i < p_objParams.Length; i++) cmd.Parameters.AddWithValue("p" + i, p_objParams[i]);
-                DataTable dt = new DataTable();
-                new NpgsqlDataAdapter(cmd).Fill(dt);
-                return dt;
-            }
-        }
-
         /// <summary>病人与登录员工确诊的流行性腮腺炎(B26 → 1202)</summary>
         private clsInfectPatientInfo_VO m_objAddPatient(string p_strName)
         {
-            m_dtQuery("INSERT INTO bse_patient (patientid_chr, patientname_vchr, sex_chr) VALUES (@p0, @p1, '男')", m_strId, p_strName);
-            m_dtQuery("INSERT INTO emr_diagnosis (patientid_chr, icdcode_vchr, doctorid_chr, hospitalid_chr) VALUES (@p0, 'B26.900', '1001', '0001')", m_strId);
+            Db.Query("INSERT INTO bse_patient (patientid_chr, patientname_vchr, sex_chr) VALUES (@p0, @p1, '男')", m_strId, p_strName);
+            Db.Query("INSERT INTO emr_diagnosis (patientid_chr, icdcode_vchr, doctorid_chr, hospitalid_chr) VALUES (@p0, 'B26.900', '1001', '0001')", m_strId);
             return new clsInfectPatientInfo_VO { m_strPatientId = m_strId, m_strDeseaseICD = "B26.900", m_strDeseaseDict = "1202" };
         }
 
@@ -93,7 +78,7 @@ namespace Program.Tests
             m_mthAnswering(() => frm.m_cmdCommit.PerformClick());
             Assert.True(frm.m_blnIsCommited);
 
-            DataRow dr = m_dtQuery("SELECT seqid_int, commitseqid_int, infectionicd_vchr FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows.Cast<DataRow>().Single();
+            DataRow dr = Db.Query("SELECT seqid_int, commitseqid_int, infectionicd_vchr FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows.Cast<DataRow>().Single();
             Assert.Equal(dr["seqid_int"], dr["commitseqid_int"]);
             Assert.Equal("B26.900", dr["infectionicd_vchr"]);
             Assert.False(m_blnUnreported());
@@ -109,7 +94,7 @@ namespace Program.Tests
             m_mthAnswering(() => frm.m_cmdSave.PerformClick());
             frm.Close();
 
-            DataRow dr = m_dtQuery("SELECT patientname_vchr, patientlinkphone_vchr, infectioncontent_int FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows.Cast<DataRow>().Single();
+            DataRow dr = Db.Query("SELECT patientname_vchr, patientlinkphone_vchr, infectioncontent_int FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows.Cast<DataRow>().Single();
             Assert.Equal("第二次", dr["patientname_vchr"]);
             Assert.Equal("13900000000", dr["patientlinkphone_vchr"]);
             Assert.Equal(1202, dr["infectioncontent_int"]);
@@ -134,7 +119,7 @@ namespace Program.Tests
             Assert.False(frm.m_blnIsCorrent);
             frm.Close();
 
-            DataRow[] rows = m_dtQuery("SELECT seqid_int, reporttype_int, illtype1_int, correctreportid_int FROM inf_record WHERE patientid_chr = @p0 ORDER BY seqid_int", m_strId).Select();
+            DataRow[] rows = Db.Query("SELECT seqid_int, reporttype_int, illtype1_int, correctreportid_int FROM inf_record WHERE patientid_chr = @p0 ORDER BY seqid_int", m_strId).Select();
             Assert.Equal(2, rows.Length);
             Assert.Equal(objDoubt.m_lngSeqId_int, rows[0]["seqid_int"]);
             Assert.Equal(rows[1]["seqid_int"], rows[0]["correctreportid_int"]);
@@ -148,7 +133,7 @@ namespace Program.Tests
             m_mthAnswering(() => frm.m_cmdNotInfection.PerformClick());
             Assert.Equal(DialogResult.Yes, frm.DialogResult);
             Assert.False(m_blnUnreported());
-            Assert.Empty(m_dtQuery("SELECT 1 FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows);
+            Assert.Empty(Db.Query("SELECT 1 FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows);
         }
 
         [Fact]
@@ -182,7 +167,7 @@ namespace Program.Tests
             foreach (ListViewItem item in frm.m_lstView.Items) item.Selected = true;
             m_mthAnswering(() => frm.tlsCorrect.PerformClick());
             frm.Close();
-            DataRow dr = m_dtQuery("SELECT correctreportid_int, correctdate_dat FROM inf_record WHERE seqid_int = @p0", lngSeqArr[0]).Rows[0];
+            DataRow dr = Db.Query("SELECT correctreportid_int, correctdate_dat FROM inf_record WHERE seqid_int = @p0", lngSeqArr[0]).Rows[0];
             Assert.Equal(lngSeqArr[1], dr["correctreportid_int"]);
             Assert.Equal(dtmDay, dr["correctdate_dat"]);
         }

@@ -8,30 +8,17 @@ using jalmeBex.CommunitySystem;
 using jalmeBex.CommunitySystemVO;
 using jalmeBex.Ehr.InfectionDiseases.Gui;
 using jalmeBex.Ehr.ValueObject;
-using Npgsql;
 using Xunit;
 
 namespace Program.Tests
 {
     public class ServiceTests
     {
-        private const string ConnStr = "Host=127.0.0.1;Port=5432;Database=his;Username=his;Password=his";
         private readonly string m_strPatientId = "ST" + DateTime.Now.Ticks % 1000000000000;
 
         public ServiceTests()
         {
             clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR = "0001";
-        }
-
-        private static void m_mthExec(string p_strSql, params object[] p_objParams)
-        {
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConnStr))
-            {
-                conn.Open();
-                NpgsqlCommand cmd = new NpgsqlCommand(p_strSql, conn);
-                for (int i = 0; i < p_objParams.Length; i++) cmd.Parameters.AddWithValue("p" + i, p_objParams[i]);
-                cmd.ExecuteNonQuery();
-            }
         }
 
         private clsInfectionRecord_VO m_objCard(DateTime p_dtmRecord)
@@ -55,8 +42,8 @@ namespace Program.Tests
         [Fact]
         public void UnreportedListShowsInfectiousDiagnosisUntilCardIsSaved()
         {
-            m_mthExec("INSERT INTO bse_patient (patientid_chr, patientname_vchr, sex_chr, birth_dat) VALUES (@p0, '测试病人', '女', '1990-03-04')", m_strPatientId);
-            m_mthExec("INSERT INTO emr_diagnosis (patientid_chr, icdcode_vchr, doctorid_chr, hospitalid_chr) VALUES (@p0, 'B16.901', '1001', '0001'), (@p0, 'J06.900', '1001', '0001')", m_strPatientId);
+            Db.Query("INSERT INTO bse_patient (patientid_chr, patientname_vchr, sex_chr, birth_dat) VALUES (@p0, '测试病人', '女', '1990-03-04')", m_strPatientId);
+            Db.Query("INSERT INTO emr_diagnosis (patientid_chr, icdcode_vchr, doctorid_chr, hospitalid_chr) VALUES (@p0, 'B16.901', '1001', '0001'), (@p0, 'J06.900', '1001', '0001')", m_strPatientId);
             clsDcl_UnReportInfection objDcl = new clsDcl_UnReportInfection();
 
             DataTable dt;
