@@ -44,7 +44,7 @@ namespace Program.Tests
         public void AxDcmExport_ReturnsTheTagsOfTheLoadedFile()
         {
             string file = Temp("sample.dcm");
-            DcmExportExample.Program.WriteSample(file, "李四^LI SI");
+            DcmExportExample.Program.WriteSample(file, "李四^LI SI", true);
             DcmExportExample.HostedDcmExport ax = new DcmExportExample.HostedDcmExport();
             ax.AttachStandIn(new DcmExportLib.DcmExportStub());
             Assert.Equal(0u, ax.LoadDcmFile(file));

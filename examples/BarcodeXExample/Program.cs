@@ -64,7 +64,10 @@ namespace BarcodeXExample
             control.Fire(s => s.Click());
             Call(provider, "remove_Click", onClick);
             control.Fire(s => s.Click());
-            Console.WriteLine("clicks = " + clicks + ", sinks after remove_Click = " + control.SinkCount);
+            Call(provider, "remove_MouseDown", onDown);
+            control.Fire(s => s.MouseDown(1, 0, 30, 40));
+            Call(provider, "add_Click", onClick);
+            Console.WriteLine("clicks = " + clicks + ", sinks after removing both and adding Click again = " + control.SinkCount);
             ((IDisposable)provider).Dispose();
             Console.WriteLine("sinks after Dispose = " + control.SinkCount);
 

@@ -50,11 +50,14 @@ namespace FingerPrintExample
 
             EpassFPStub sensor = new EpassFPStub { FingerImageFile = finger1 };
             HostedEpassFP ax = new HostedEpassFP();
+            try { ax.FP_OpenSensor(); }
+            catch (AxHost.InvalidActiveXStateException e) { Console.WriteLine("before the control is attached: " + e.GetType().Name); }
             ax.AttachStandIn(sensor);
+            ax.FPSecurityLevel = EnumSecurityLevel.SecurityHigh;
             ax.FPRows = 300;
             ax.FPCols = 256;
             ax.FP_OpenSensor();
-            Console.WriteLine("sensor open, FPRows=" + ax.FPRows + " FPCols=" + ax.FPCols);
+            Console.WriteLine("sensor open, FPRows=" + ax.FPRows + " FPCols=" + ax.FPCols + " FPSecurityLevel=" + ax.FPSecurityLevel);
 
             short[] t1 = new short[EpassFPStub.TemplateLength], t2 = new short[EpassFPStub.TemplateLength], t3 = new short[EpassFPStub.TemplateLength];
             int n = 0;

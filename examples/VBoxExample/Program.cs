@@ -1,5 +1,5 @@
 // Example for 005_VBoxLib: the host's part against the VBox viewer stand-in. It loads images
-// through the VBox interface, lays them out 2 x 3, selects a cell and exports it, and receives
+// through the VBox interface, lays them out 2 x 2, selects a cell, exports it and clears the viewer, and receives
 // the viewer's events through the library's _DVBoxEvents_EventProvider (found through the
 // [ComEventInterface] attribute of _DVBoxEvents_Event).
 // Run: MONO_IOMAP=all xvfb-run -a mono VBoxExample.exe
@@ -48,7 +48,7 @@ namespace VBoxExample
             VBoxStub viewer = new VBoxStub();
             VBox box = viewer;
             box.InitControl("");
-            box.Arrange(2, 3);
+            box.Arrange(2, 2);
             int a = box.AddDibFile(files[0]), b2 = box.AddPngFile(files[1]), c = box.AddJpgFile(files[2]), bad = box.AddImageFromFile(Path.Combine(dir, "missing.bmp"));
             Console.WriteLine("added images " + a + "," + b2 + "," + c + " (missing file: " + bad + "); images " + box.GetImageCount() + ", cells " + box.GetCellCount());
             int cell = box.SelectCell(300, 100);
@@ -77,7 +77,9 @@ namespace VBoxExample
             ((IDisposable)provider).Dispose();
             Console.WriteLine("sinks after add and Dispose = " + viewer.SinkCount);
 
-            bool ok = a == 0 && c == 2 && bad == -1 && box.GetCellCount() == 6 && cell == 1 && key == 0 && dropped == files[1] && viewer.SinkCount == 0;
+            box.ClearData();
+            Console.WriteLine("after ClearData: images " + box.GetImageCount() + ", cells " + box.GetCellCount());
+            bool ok = a == 0 && c == 2 && bad == -1 && box.GetImageCount() == 0 && box.GetCellCount() == 4 && cell == 1 && key == 0 && dropped == files[1] && viewer.SinkCount == 0;
             Console.WriteLine(ok ? "done" : "FAILED");
             return ok ? 0 : 1;
         }
