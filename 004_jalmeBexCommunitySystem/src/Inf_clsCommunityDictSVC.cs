@@ -11,7 +11,7 @@ namespace CommunityModule_InfMenagementServer_IWcf
 namespace CommunitySystem_DictServer_IWcf
 {
     /// <summary>
-    /// Community and national dictionary service.
+    /// 社区字典与国标字典服务
     /// </summary>
     [ComImport("Ehr.InfectionDiseases.Svc.dll", "jalmeBex.Ehr.InfectionDiseases.Svc.clsCommunityDictSVC")]
     public interface Inf_clsCommunityDictSVC

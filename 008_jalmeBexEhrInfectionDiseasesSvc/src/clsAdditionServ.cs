@@ -7,7 +7,8 @@ using jalmeBex.Ehr.InfectionDiseases.Gui;
 namespace jalmeBex.Ehr.InfectionDiseases.Svc
 {
     // 五种附卡服务。附卡整张以 XML 存于 inf_addition（见 clsDbHelper），键取自 VO 的
-    // m_strPatientID_chr、m_strRecordDate_dat、m_intStatus_int。成功返回 1（查无时 VO 为 null），出错记日志返回 -1。
+    // m_strPatientID_chr、m_strRecordDate_dat、m_intStatus_int。存取成功返回 1（查无时 VO 为 null），出错记日志返回 -1；
+    // 无调用者的 m_lngGetEmplyee 返回 0。
 
     /// <summary>性病附卡</summary>
     public class clsSTDRecordServ : Inf_clsSTDRecordServ
@@ -15,7 +16,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngSaveSTDRecords(IPrincipal p_objPrincipal, clsSTDRecord_VO p_objSTDVO, String p_strHospitalId, out Int64 p_lngSeqID)
         {
             p_lngSeqID = -1;
-            try { p_lngSeqID = clsDbHelper.SaveSheet("STD", p_objSTDVO, p_strHospitalId); return 1; }
+            try { p_lngSeqID = clsDbHelper.m_lngSaveSheet("STD", p_objSTDVO, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
 
@@ -28,7 +29,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngGetStdVoByPatientIdAndRecordDate(IPrincipal objIprincipal, int p_intStatus, string p_strPatientID, DateTime p_datRecordDate, String p_strHospitalId, out clsSTDRecord_VO p_objSTDVO)
         {
             p_objSTDVO = null;
-            try { p_objSTDVO = clsDbHelper.GetSheet<clsSTDRecord_VO>("STD", p_strPatientID, p_datRecordDate, p_intStatus, p_strHospitalId); return 1; }
+            try { p_objSTDVO = clsDbHelper.m_objGetSheet<clsSTDRecord_VO>("STD", p_strPatientID, p_datRecordDate, p_intStatus, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
     }
@@ -39,7 +40,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngSaveReport(IPrincipal objPrincipal, clsLockjaw_VO p_objRecord, String p_strHospitalId, out Int64 p_lngSeqId)
         {
             p_lngSeqId = -1;
-            try { p_lngSeqId = clsDbHelper.SaveSheet("LOCKJAW", p_objRecord, p_strHospitalId); return 1; }
+            try { p_lngSeqId = clsDbHelper.m_lngSaveSheet("LOCKJAW", p_objRecord, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
 
@@ -48,7 +49,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngGetStdVoByPatientIdAndRecordDate(IPrincipal objIprincipal, int p_intStatus, string p_strPatientID, DateTime p_datRecordDate, String p_strHospitalId, out clsLockjaw_VO p_objLockjawVO)
         {
             p_objLockjawVO = null;
-            try { p_objLockjawVO = clsDbHelper.GetSheet<clsLockjaw_VO>("LOCKJAW", p_strPatientID, p_datRecordDate, p_intStatus, p_strHospitalId); return 1; }
+            try { p_objLockjawVO = clsDbHelper.m_objGetSheet<clsLockjaw_VO>("LOCKJAW", p_strPatientID, p_datRecordDate, p_intStatus, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
 
@@ -65,7 +66,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngSaveDoubtRecords(IPrincipal p_objPrincipal, clsDoubtMeaslesResearch_VO p_objDoubt, String p_strHospitalId, out long p_lngSeqID)
         {
             p_lngSeqID = -1;
-            try { p_lngSeqID = clsDbHelper.SaveSheet("MEASLES", p_objDoubt, p_strHospitalId); return 1; }
+            try { p_lngSeqID = clsDbHelper.m_lngSaveSheet("MEASLES", p_objDoubt, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
 
@@ -78,7 +79,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngSelectDoubtRecordByIdAndDate(IPrincipal p_objPrincipal, int p_intStatus, string p_strPatientID, DateTime p_datRecordDate, String p_strHospitalId, out clsDoubtMeaslesResearch_VO p_objDoubtVo)
         {
             p_objDoubtVo = null;
-            try { p_objDoubtVo = clsDbHelper.GetSheet<clsDoubtMeaslesResearch_VO>("MEASLES", p_strPatientID, p_datRecordDate, p_intStatus, p_strHospitalId); return 1; }
+            try { p_objDoubtVo = clsDbHelper.m_objGetSheet<clsDoubtMeaslesResearch_VO>("MEASLES", p_strPatientID, p_datRecordDate, p_intStatus, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
     }
@@ -89,7 +90,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngSaveVirusRepord(IPrincipal p_objPrincipal, clsVirusHepatitisRecord_VO p_objVirusHepaRecord, String p_strHospitalId, out Int64 p_lngSeqid)
         {
             p_lngSeqid = -1;
-            try { p_lngSeqid = clsDbHelper.SaveSheet("HEPATITIS", p_objVirusHepaRecord, p_strHospitalId); return 1; }
+            try { p_lngSeqid = clsDbHelper.m_lngSaveSheet("HEPATITIS", p_objVirusHepaRecord, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
 
@@ -102,7 +103,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngSelectVirusReport(IPrincipal p_objPrincipal, string p_strPatientID, DateTime p_datRecordTime, int p_intStatus, String p_strHospitalId, out clsVirusHepatitisRecord_VO p_objVirusHepaRecord)
         {
             p_objVirusHepaRecord = null;
-            try { p_objVirusHepaRecord = clsDbHelper.GetSheet<clsVirusHepatitisRecord_VO>("HEPATITIS", p_strPatientID, p_datRecordTime, p_intStatus, p_strHospitalId); return 1; }
+            try { p_objVirusHepaRecord = clsDbHelper.m_objGetSheet<clsVirusHepatitisRecord_VO>("HEPATITIS", p_strPatientID, p_datRecordTime, p_intStatus, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
     }
@@ -113,7 +114,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngSaveVirusHepatitisResearch(IPrincipal p_objPrincipal, clsVirusHepatitisResearch_VO p_objVirusReserachVO, String p_strHospitalId, out Int64 p_lngSeqid)
         {
             p_lngSeqid = -1;
-            try { p_lngSeqid = clsDbHelper.SaveSheet("HEPATITISRESEARCH", p_objVirusReserachVO, p_strHospitalId); return 1; }
+            try { p_lngSeqid = clsDbHelper.m_lngSaveSheet("HEPATITISRESEARCH", p_objVirusReserachVO, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
 
@@ -126,7 +127,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngGetResearchVoByPatientRecordDate(IPrincipal p_objPrincipal, string p_strPatientID, DateTime p_datRecordDate, int p_intStatus, String p_strHospitalId, out clsVirusHepatitisResearch_VO p_objResearchVo)
         {
             p_objResearchVo = null;
-            try { p_objResearchVo = clsDbHelper.GetSheet<clsVirusHepatitisResearch_VO>("HEPATITISRESEARCH", p_strPatientID, p_datRecordDate, p_intStatus, p_strHospitalId); return 1; }
+            try { p_objResearchVo = clsDbHelper.m_objGetSheet<clsVirusHepatitisResearch_VO>("HEPATITISRESEARCH", p_strPatientID, p_datRecordDate, p_intStatus, p_strHospitalId); return 1; }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
         }
     }

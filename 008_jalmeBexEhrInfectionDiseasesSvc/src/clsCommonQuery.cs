@@ -13,7 +13,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_dtbResult = null;
             try
             {
-                p_dtbResult = clsDbHelper.Query("SELECT empid_chr, lastname_vchr, deptid_chr FROM bse_employee WHERE status_int = 1 ORDER BY empid_chr");
+                p_dtbResult = clsDbHelper.m_dtQuery("SELECT empid_chr, lastname_vchr, deptid_chr FROM bse_employee WHERE status_int = 1 ORDER BY empid_chr");
                 return 1;
             }
             catch (Exception ex) { new jalmeBex.Pub.Utility.clsLogText().LogError(ex); return -1; }
@@ -28,7 +28,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_dtbResult = null;
             try
             {
-                p_dtbResult = clsDbHelper.Query(
+                p_dtbResult = clsDbHelper.m_dtQuery(
                     @"WITH RECURSIVE t AS (
                         SELECT dictseqid_chr, dictkind_chr, dictname_vchr, standardcode_vchr, 0 AS lvl FROM bse_dict
                         WHERE dictkind_chr = 0 AND dictseqid_chr = ANY(@k)
@@ -48,7 +48,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_strValue = "0";
             try
             {
-                object obj = clsDbHelper.Scalar(
+                object obj = clsDbHelper.m_objScalar(
                     @"SELECT paramvalue_vchr FROM bse_sysparm WHERE paramcode_chr = @c AND hospitalid_chr IN (@h, '*')
                       ORDER BY hospitalid_chr = '*' LIMIT 1", "c", p_strParamCode, "h", p_strHospitalId ?? "");
                 if (obj != null) p_strValue = obj.ToString();

@@ -13,7 +13,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
     public class clsCommunityDictSVC : CommunitySystem_DictServer_IWcf.Inf_clsCommunityDictSVC
     {
         /// <summary>按序号定位一行；序号 12 既是传染病根又是职业“农民”时取非职业行</summary>
-        private const string SeqMatch =
+        private const string c_strSeqMatch =
             "dictseqid_chr = @seq AND (dictkind_chr <> 135 OR NOT EXISTS (SELECT 1 FROM bse_dict x WHERE x.dictseqid_chr = @seq AND x.dictkind_chr <> 135))";
 
         private static long m_lngError(Exception ex)
@@ -42,7 +42,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecordArr = null;
             try
             {
-                p_objRecordArr = m_objToArray(clsDbHelper.Query(
+                p_objRecordArr = m_objToArray(clsDbHelper.m_dtQuery(
                     "SELECT dictseqid_chr, dictkind_chr, dictname_vchr, dictcode_vchr FROM bse_dict WHERE dictkind_chr = 0 AND dicttype_int = @t ORDER BY dictseqid_chr",
                     "t", p_intType));
                 return 1;
@@ -66,7 +66,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecordArr = null;
             try
             {
-                p_objRecordArr = m_objToArray(clsDbHelper.Query(
+                p_objRecordArr = m_objToArray(clsDbHelper.m_dtQuery(
                     @"WITH RECURSIVE t AS (
                         SELECT dictseqid_chr, dictkind_chr, dictname_vchr, dictcode_vchr, 1 AS lvl FROM bse_dict WHERE dictkind_chr = @k
                         UNION
@@ -86,7 +86,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_intSeqId = 0;
             try
             {
-                p_intSeqId = Convert.ToInt32(clsDbHelper.Scalar(
+                p_intSeqId = Convert.ToInt32(clsDbHelper.m_objScalar(
                     @"INSERT INTO bse_dict (dictseqid_chr, dictkind_chr, dictname_vchr, dictcode_vchr, dicttype_int)
                       VALUES (nextval('seq_dict'), @k, @n, @c,
                               COALESCE((SELECT max(dicttype_int) FROM bse_dict WHERE dictseqid_chr = @k AND dictkind_chr <> 135), 0))
@@ -101,7 +101,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                clsDbHelper.Exec("UPDATE bse_dict SET dictname_vchr = @n, dictcode_vchr = COALESCE(@c, dictcode_vchr) WHERE " + SeqMatch,
+                clsDbHelper.m_intExec("UPDATE bse_dict SET dictname_vchr = @n, dictcode_vchr = COALESCE(@c, dictcode_vchr) WHERE " + c_strSeqMatch,
                     "n", p_objRecord.m_strCommunityDictName ?? "", "c", p_objRecord.m_strCommunityDictCode, "seq", p_objRecord.m_intCommunityDictSeq);
                 return 1;
             }
@@ -113,9 +113,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                clsDbHelper.Exec(
+                clsDbHelper.m_intExec(
                     @"WITH RECURSIVE t AS (
-                        SELECT dictseqid_chr, dictkind_chr FROM bse_dict WHERE " + SeqMatch + @"
+                        SELECT dictseqid_chr, dictkind_chr FROM bse_dict WHERE " + c_strSeqMatch + @"
                         UNION
                         SELECT d.dictseqid_chr, d.dictkind_chr FROM bse_dict d JOIN t ON d.dictkind_chr = t.dictseqid_chr AND t.dictkind_chr <> 135)
                       DELETE FROM bse_dict b USING t WHERE b.dictseqid_chr = t.dictseqid_chr AND b.dictkind_chr = t.dictkind_chr",
@@ -131,7 +131,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_dtCommunityDict = null;
             try
             {
-                p_dtCommunityDict = clsDbHelper.Query(
+                p_dtCommunityDict = clsDbHelper.m_dtQuery(
                     @"SELECT dictseqid_chr, dictkind_chr, dictname_vchr, dictdefinecode_vchr, jxcode_chr, pycode_chr, wbcode_chr
                       FROM bse_dict WHERE dicttype_int = 0 ORDER BY dictkind_chr, dictseqid_chr");
                 return 1;
@@ -143,7 +143,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                clsDbHelper.Exec("UPDATE bse_dict SET dictcode_vchr = @c WHERE " + SeqMatch, "c", p_strDictCode, "seq", p_intDictSeqid);
+                clsDbHelper.m_intExec("UPDATE bse_dict SET dictcode_vchr = @c WHERE " + c_strSeqMatch, "c", p_strDictCode, "seq", p_intDictSeqid);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -154,7 +154,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_blnExist = false;
             try
             {
-                p_blnExist = (bool)clsDbHelper.Scalar("SELECT EXISTS (SELECT 1 FROM bse_dict WHERE dictcode_vchr = @c)", "c", p_strDictCode ?? "");
+                p_blnExist = (bool)clsDbHelper.m_objScalar("SELECT EXISTS (SELECT 1 FROM bse_dict WHERE dictcode_vchr = @c)", "c", p_strDictCode ?? "");
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }

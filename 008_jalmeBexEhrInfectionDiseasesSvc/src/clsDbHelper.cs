@@ -16,15 +16,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
     /// </summary>
     internal static class clsDbHelper
     {
-        internal const string DefaultConnectionString = "Host=127.0.0.1;Port=5432;Database=his;Username=his;Password=his";
-
-        internal static string ConnectionString
+        internal static string m_strConnectionString
         {
-            get
-            {
-                string strConn = ConfigurationManager.AppSettings["ConnectionString"];
-                return string.IsNullOrEmpty(strConn) ? DefaultConnectionString : strConn;
-            }
+            get { return ConfigurationManager.AppSettings["ConnectionString"]; }
         }
 
         private static NpgsqlCommand m_cmdCreate(NpgsqlConnection p_objConn, string p_strSql, object[] p_objParams)
@@ -39,9 +33,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             return cmd;
         }
 
-        internal static DataTable Query(string p_strSql, params object[] p_objParams)
+        internal static DataTable m_dtQuery(string p_strSql, params object[] p_objParams)
         {
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConnectionString))
+            using (NpgsqlConnection conn = new NpgsqlConnection(m_strConnectionString))
             {
                 conn.Open();
                 using (NpgsqlCommand cmd = m_cmdCreate(conn, p_strSql, p_objParams))
@@ -54,9 +48,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             }
         }
 
-        internal static int Exec(string p_strSql, params object[] p_objParams)
+        internal static int m_intExec(string p_strSql, params object[] p_objParams)
         {
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConnectionString))
+            using (NpgsqlConnection conn = new NpgsqlConnection(m_strConnectionString))
             {
                 conn.Open();
                 using (NpgsqlCommand cmd = m_cmdCreate(conn, p_strSql, p_objParams))
@@ -64,9 +58,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             }
         }
 
-        internal static object Scalar(string p_strSql, params object[] p_objParams)
+        internal static object m_objScalar(string p_strSql, params object[] p_objParams)
         {
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConnectionString))
+            using (NpgsqlConnection conn = new NpgsqlConnection(m_strConnectionString))
             {
                 conn.Open();
                 using (NpgsqlCommand cmd = m_cmdCreate(conn, p_strSql, p_objParams))
@@ -80,8 +74,8 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         private static readonly string[] m_strDateFormats = {
             "yyyy年MM月dd日 HH时mm分ss秒", "yyyy年MM月dd日", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd", "yyyy/M/d H:mm:ss", "M/d/yyyy h:mm:ss tt" };
 
-        /// <summary>客户端传来的日期串（几种格式，见 services.md §0）换成 DateTime；空串为 MinValue</summary>
-        internal static DateTime ToDate(string p_strDate)
+        /// <summary>客户端传来的日期串（中文、ISO 或本机区域格式）换成 DateTime；空串为 MinValue</summary>
+        internal static DateTime m_dtmToDate(string p_strDate)
         {
             if (string.IsNullOrEmpty(p_strDate)) return DateTime.MinValue;
             DateTime dtm;
@@ -90,22 +84,22 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             return Convert.ToDateTime(p_strDate);
         }
 
-        internal static DateTime DateOf(object p_objValue)
+        internal static DateTime m_dtmValueOf(object p_objValue)
         {
             return p_objValue == null || p_objValue == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(p_objValue);
         }
 
-        internal static string StrOf(object p_objValue)
+        internal static string m_strValueOf(object p_objValue)
         {
             return p_objValue == null || p_objValue == DBNull.Value ? null : p_objValue.ToString();
         }
 
-        internal static int IntOf(object p_objValue)
+        internal static int m_intValueOf(object p_objValue)
         {
             return p_objValue == null || p_objValue == DBNull.Value ? 0 : Convert.ToInt32(p_objValue);
         }
 
-        internal static long LngOf(object p_objValue)
+        internal static long m_lngValueOf(object p_objValue)
         {
             return p_objValue == null || p_objValue == DBNull.Value ? 0 : Convert.ToInt64(p_objValue);
         }
@@ -113,7 +107,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         #region 附卡：整张 VO 以 XML 存于 inf_addition，键 (sheetkind, patientid, recorddate, status, hospital)
 
         /// <summary>配置中的窗体命名空间 → 附卡种类</summary>
-        internal static readonly Dictionary<string, string> SheetKindOfForm = new Dictionary<string, string>
+        internal static readonly Dictionary<string, string> m_dicSheetKindOfForm = new Dictionary<string, string>
         {
             { "jalmeBex.Ehr.InfectionDiseases.Gui.frmSTDRecord", "STD" },
             { "jalmeBex.Ehr.InfectionDiseases.Gui.frmLockjaw", "LOCKJAW" },
@@ -133,15 +127,15 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             return fi.GetValue(p_objVO);
         }
 
-        internal static long SaveSheet(string p_strKind, object p_objVO, string p_strHospitalId)
+        internal static long m_lngSaveSheet(string p_strKind, object p_objVO, string p_strHospitalId)
         {
             string strPatientId = (string)m_objField(p_objVO, "m_strPatientID_chr");
             object objDate = m_objField(p_objVO, "m_strRecordDate_dat");
-            DateTime dtmRecord = objDate is DateTime ? (DateTime)objDate : ToDate((string)objDate);
+            DateTime dtmRecord = objDate is DateTime ? (DateTime)objDate : m_dtmToDate((string)objDate);
             int intStatus = Convert.ToInt32(m_objField(p_objVO, "m_intStatus_int"));
             StringWriter sw = new StringWriter();
             new XmlSerializer(p_objVO.GetType()).Serialize(sw, p_objVO);
-            return Convert.ToInt64(Scalar(
+            return Convert.ToInt64(m_objScalar(
                 @"INSERT INTO inf_addition (sheetkind_vchr, patientid_chr, recorddate_dat, status_int, hospitalid_chr, content_xml)
                   VALUES (@k, @p, date_trunc('second', @d::timestamp), @s, @h, @x)
                   ON CONFLICT (sheetkind_vchr, patientid_chr, recorddate_dat, status_int, hospitalid_chr)
@@ -149,10 +143,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
                 "k", p_strKind, "p", strPatientId, "d", dtmRecord, "s", intStatus, "h", p_strHospitalId, "x", sw.ToString()));
         }
 
-        /// <summary>取附卡；同一病人与日期下优先取状态相同者（打印时状态位传的是打印方式，见 S8）</summary>
-        internal static T GetSheet<T>(string p_strKind, string p_strPatientId, DateTime p_dtmRecord, int p_intStatus, string p_strHospitalId) where T : class
+        /// <summary>取附卡；同一病人与日期下优先取状态相同者（打印时状态位传的是打印方式）</summary>
+        internal static T m_objGetSheet<T>(string p_strKind, string p_strPatientId, DateTime p_dtmRecord, int p_intStatus, string p_strHospitalId) where T : class
         {
-            string strXml = (string)Scalar(
+            string strXml = (string)m_objScalar(
                 @"SELECT content_xml FROM inf_addition
                   WHERE sheetkind_vchr = @k AND patientid_chr = @p AND recorddate_dat = date_trunc('second', @d::timestamp) AND hospitalid_chr = @h
                   ORDER BY (status_int = @s) DESC, status_int DESC LIMIT 1",

@@ -29,13 +29,22 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngGetHadReportedInfection(IPrincipal p_objPrincipal, string p_strPatientId, Int64[] p_lngInfectionIdArr, String p_strHospitalId, out DateTime[] p_dtReportDateArr, out string[] p_strReportDoctorArr) { p_dtReportDateArr = null; p_strReportDoctorArr = null; return 0; }
         public long m_lngChearchDoubtRecord(IPrincipal p_objPrincipal, string p_strDocId, Int64[] p_lngNotSeqIDArr, String p_strHospitalId, out Int64[] p_lngSeqIdArr) { p_lngSeqIdArr = null; return 0; }
         public long m_lngGetDoubtRecordByArr(IPrincipal p_objPrincipal, Int64[] p_lngSeqIdArr, String p_strHospitalId, out clsInfectionRecord_VO[] p_objRecordArr) { p_objRecordArr = null; return 0; }
+        public long m_lngQueryHasUnReportRecord(IPrincipal p_objPrincipal, string p_strEmpID, String p_strHospitalId, out int[] p_intRecordCountArr) { p_intRecordCountArr = null; return 0; }
+        public long m_lngQueryHasReportRecord(IPrincipal p_objPrincipal, string p_strPatientId, Int64[] p_lngInfectionIdArr, String p_strHospitalId, out clsInfectionMin_VO[] p_objRecordArr) { p_objRecordArr = null; return 0; }
+        public long m_lngInsertInfecConfig(IPrincipal p_objPrincipal, clsInfectionConfig_VO[] p_ArrRecordVo, String p_strHospitalId) { return 0; }
+        public long m_lngUpdateInfecConfig(IPrincipal p_objPrincipal, clsInfectionConfig_VO[] p_ArrUpdVo, String p_strHospitalId) { return 0; }
+        public long m_lngSelectInfecConfig(IPrincipal p_objPrincipal, int p_strID, String p_strHospitalId, out clsInfectionConfig_VO[] p_objResult) { p_objResult = null; return 0; }
+        public long m_lngDeleteListConfig(IPrincipal p_objPri, clsInfectionConfig_VO[] p_ArrlyVo, String p_strHospitalId) { return 0; }
+        #endregion
+
+        #region 报告卡
         /// <summary>该员工上报的报告卡（报告医生按员工姓名对应）</summary>
         public long m_lngGetInfectionRecordsByEmployeeId(IPrincipal p_objPrincipal, string p_strEmployeeId, int p_intStatus, String p_strHospitalId, out DataTable p_dtbResult)
         {
             p_dtbResult = null;
             try
             {
-                p_dtbResult = clsDbHelper.Query(
+                p_dtbResult = clsDbHelper.m_dtQuery(
                     @"SELECT r.seqid_int, r.patientid_chr, r.recorddate_dat, r.patientname_vchr, r.patientcardid_chr, r.inpatientid_chr,
                              r.patientsex AS sexname, r.birthday_dat AS birthdate_dat, r.infectionnode_int AS infectionnodeid,
                              r.infectioncontent_int AS infectioncontentid, c.dictname_vchr AS infectioncontentname, n.dictname_vchr AS infectionnodename,
@@ -51,21 +60,12 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             }
             catch (Exception ex) { return m_lngError(ex); }
         }
-        public long m_lngQueryHasUnReportRecord(IPrincipal p_objPrincipal, string p_strEmpID, String p_strHospitalId, out int[] p_intRecordCountArr) { p_intRecordCountArr = null; return 0; }
-        public long m_lngQueryHasReportRecord(IPrincipal p_objPrincipal, string p_strPatientId, Int64[] p_lngInfectionIdArr, String p_strHospitalId, out clsInfectionMin_VO[] p_objRecordArr) { p_objRecordArr = null; return 0; }
-        public long m_lngInsertInfecConfig(IPrincipal p_objPrincipal, clsInfectionConfig_VO[] p_ArrRecordVo, String p_strHospitalId) { return 0; }
-        public long m_lngUpdateInfecConfig(IPrincipal p_objPrincipal, clsInfectionConfig_VO[] p_ArrUpdVo, String p_strHospitalId) { return 0; }
-        public long m_lngSelectInfecConfig(IPrincipal p_objPrincipal, int p_strID, String p_strHospitalId, out clsInfectionConfig_VO[] p_objResult) { p_objResult = null; return 0; }
-        public long m_lngDeleteListConfig(IPrincipal p_objPri, clsInfectionConfig_VO[] p_ArrlyVo, String p_strHospitalId) { return 0; }
-        #endregion
-
-        #region 报告卡
         public long m_lngGetInfectionRecord(IPrincipal p_objPrincipal, String p_strHospitalId, out clsInfectionRecord_VO[] p_objRecordArr)
         {
             p_objRecordArr = null;
             try
             {
-                p_objRecordArr = clsCardMap.ToArray(clsDbHelper.Query(clsCardMap.SelectSql +
+                p_objRecordArr = clsCardMap.m_objToArray(clsDbHelper.m_dtQuery(clsCardMap.c_strSelectSql +
                     "WHERE r.hospitalid_chr = @h ORDER BY r.recorddate_dat DESC, r.seqid_int DESC", "h", p_strHospitalId));
                 return 1;
             }
@@ -80,10 +80,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecordArr = null;
             try
             {
-                string strSql = clsCardMap.SelectSql + "WHERE r.hospitalid_chr = @h";
+                string strSql = clsCardMap.c_strSelectSql + "WHERE r.hospitalid_chr = @h";
                 List<object> lstParam = new List<object> { "h", p_strHospitalId };
-                if (!string.IsNullOrEmpty(p_strStartDate)) { strSql += " AND r.recorddate_dat >= @s"; lstParam.AddRange(new object[] { "s", clsDbHelper.ToDate(p_strStartDate) }); }
-                if (!string.IsNullOrEmpty(p_strEndDate)) { strSql += " AND r.recorddate_dat <= @e"; lstParam.AddRange(new object[] { "e", clsDbHelper.ToDate(p_strEndDate) }); }
+                if (!string.IsNullOrEmpty(p_strStartDate)) { strSql += " AND r.recorddate_dat >= @s"; lstParam.AddRange(new object[] { "s", clsDbHelper.m_dtmToDate(p_strStartDate) }); }
+                if (!string.IsNullOrEmpty(p_strEndDate)) { strSql += " AND r.recorddate_dat <= @e"; lstParam.AddRange(new object[] { "e", clsDbHelper.m_dtmToDate(p_strEndDate) }); }
                 if (!string.IsNullOrEmpty(p_strDeptID)) { strSql += " AND r.deptname_vchr = (SELECT deptname_vchr FROM bse_dept WHERE deptid_chr = @dept)"; lstParam.AddRange(new object[] { "dept", p_strDeptID }); }
                 if (!string.IsNullOrEmpty(p_strEmployeeID)) { strSql += " AND r.reportdoctorname_vchr = (SELECT lastname_vchr FROM bse_employee WHERE empid_chr = @emp)"; lstParam.AddRange(new object[] { "emp", p_strEmployeeID }); }
                 if (!string.IsNullOrEmpty(p_strPatientName)) { strSql += " AND r.patientname_vchr LIKE @name"; lstParam.AddRange(new object[] { "name", "%" + p_strPatientName + "%" }); }
@@ -97,7 +97,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
                     strSql += " AND date_part('year', age(r.recorddate_dat, r.birthday_dat)) BETWEEN @amin AND @amax";
                     lstParam.AddRange(new object[] { "amin", p_iAgeArr[0], "amax", p_iAgeArr[1] });
                 }
-                p_objRecordArr = clsCardMap.ToArray(clsDbHelper.Query(strSql + " ORDER BY r.recorddate_dat DESC, r.seqid_int DESC", lstParam.ToArray()));
+                p_objRecordArr = clsCardMap.m_objToArray(clsDbHelper.m_dtQuery(strSql + " ORDER BY r.recorddate_dat DESC, r.seqid_int DESC", lstParam.ToArray()));
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -107,8 +107,8 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                clsDbHelper.Exec("UPDATE inf_record SET correctreportid_int = @c, correctdate_dat = @d WHERE seqid_int = @id AND hospitalid_chr = @h",
-                    "c", p_lngCorrectSeqId, "d", clsDbHelper.ToDate(p_strCorrectDate), "id", p_lngSeqid, "h", p_strHospitalId);
+                clsDbHelper.m_intExec("UPDATE inf_record SET correctreportid_int = @c, correctdate_dat = @d WHERE seqid_int = @id AND hospitalid_chr = @h",
+                    "c", p_lngCorrectSeqId, "d", clsDbHelper.m_dtmToDate(p_strCorrectDate), "id", p_lngSeqid, "h", p_strHospitalId);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -118,24 +118,24 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                clsDbHelper.Exec(@"UPDATE inf_record SET correctreportid_int = @c, correctdate_dat = @d
+                clsDbHelper.m_intExec(@"UPDATE inf_record SET correctreportid_int = @c, correctdate_dat = @d
                                    WHERE patientid_chr = @p AND recorddate_dat = @r AND hospitalid_chr = @h",
-                    "c", p_lngCorrectSeqId, "d", clsDbHelper.ToDate(p_strCorrectDate), "p", p_strPatientId, "r", clsDbHelper.ToDate(p_strRecordDate), "h", p_strHospitalId);
+                    "c", p_lngCorrectSeqId, "d", clsDbHelper.m_dtmToDate(p_strCorrectDate), "p", p_strPatientId, "r", clsDbHelper.m_dtmToDate(p_strRecordDate), "h", p_strHospitalId);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        /// <summary>按病人与记录时间取卡；打印时状态位传的是打印方式(S8)，故状态相同者优先，否则取该时间的卡</summary>
+        /// <summary>按病人与记录时间取卡；打印时状态位传的是打印方式，故状态相同者优先，否则取该时间的卡</summary>
         public long m_lngGetInfectionByIdAndDat(IPrincipal p_objPrincipal, string p_strPatientId, string p_strRecordDat, int p_intStatus, String p_strHospitalId, out clsInfectionRecord_VO p_objRecord)
         {
             p_objRecord = null;
             try
             {
-                clsInfectionRecord_VO[] arr = clsCardMap.ToArray(clsDbHelper.Query(clsCardMap.SelectSql +
+                clsInfectionRecord_VO[] arr = clsCardMap.m_objToArray(clsDbHelper.m_dtQuery(clsCardMap.c_strSelectSql +
                     @"WHERE r.patientid_chr = @p AND r.recorddate_dat = date_trunc('second', @r::timestamp) AND r.hospitalid_chr = @h
                       ORDER BY (r.status_int = @s) DESC, r.status_int DESC LIMIT 1",
-                    "p", p_strPatientId, "r", clsDbHelper.ToDate(p_strRecordDat), "h", p_strHospitalId, "s", p_intStatus));
+                    "p", p_strPatientId, "r", clsDbHelper.m_dtmToDate(p_strRecordDat), "h", p_strHospitalId, "s", p_intStatus));
                 if (arr.Length > 0) p_objRecord = arr[0];
                 return 1;
             }
@@ -148,7 +148,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_strTempPatientId = null;
             try
             {
-                p_strTempPatientId = "LS" + Convert.ToInt64(clsDbHelper.Scalar("SELECT nextval('seq_temppatient')")).ToString("D8");
+                p_strTempPatientId = "LS" + Convert.ToInt64(clsDbHelper.m_objScalar("SELECT nextval('seq_temppatient')")).ToString("D8");
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -160,7 +160,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         /// 诊断 ICD（以 inf_icd 编码为前缀，取最长匹配）对应需填卡('1')的传染病，且该病人尚无此病(病种或亚型)的报告卡、
         /// 也未否定确诊。seqid_int 为诊断序号，recorddate_dat 为诊断时间。
         /// </summary>
-        private const string UnReportSql =
+        private const string c_strUnReportSql =
             @"SELECT * FROM (
                 SELECT DISTINCT ON (d.seqid_int) d.seqid_int, d.patientid_chr, i.infectiondesease_int AS infectionid_int,
                        i.deseasetype_chr, d.diagnosedate_dat AS recorddate_dat, p.patientname_vchr AS patientname,
@@ -184,7 +184,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_dtResult = null;
             try
             {
-                p_dtResult = clsDbHelper.Query(string.Format(UnReportSql, ""), "h", p_strHospitalId);
+                p_dtResult = clsDbHelper.m_dtQuery(string.Format(c_strUnReportSql, ""), "h", p_strHospitalId);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -195,7 +195,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_dtResult = null;
             try
             {
-                p_dtResult = clsDbHelper.Query(string.Format(UnReportSql, "AND d.doctorid_chr = @doc"), "h", p_strHospitalId, "doc", p_strDoctorID);
+                p_dtResult = clsDbHelper.m_dtQuery(string.Format(c_strUnReportSql, "AND d.doctorid_chr = @doc"), "h", p_strHospitalId, "doc", p_strDoctorID);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -206,7 +206,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecord = null;
             try
             {
-                DataTable dt = clsDbHelper.Query("SELECT patientid_chr FROM bse_patient WHERE patientid_chr = @p", "p", p_strPatientId);
+                DataTable dt = clsDbHelper.m_dtQuery("SELECT patientid_chr FROM bse_patient WHERE patientid_chr = @p", "p", p_strPatientId);
                 if (dt.Rows.Count > 0)
                 {
                     p_objRecord = new clsInfectPatientInfo_VO();
@@ -217,13 +217,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        /// <summary>病人诊断中对应所给传染病 id 的 ICD；第二个数组是要排除的传染病 id（系统参数 8006，S6）。按传染病 id 排序</summary>
+        /// <summary>病人诊断中对应所给传染病 id 的 ICD；第二个数组是要排除的传染病 id（系统参数 8006）。按传染病 id 排序</summary>
         public long m_lngGetDiseaseTypeAndICD(IPrincipal p_objPrincipal, String p_strPatientID, Int64[] p_lngTypeArr, Int64[] p_lngSeqIDArr, String p_strHospitalId, out clsInfectionICD_VO[] p_objRecordArr)
         {
             p_objRecordArr = null;
             try
             {
-                DataTable dt = clsDbHelper.Query(
+                DataTable dt = clsDbHelper.m_dtQuery(
                     @"SELECT icdcode_vchr, infectiondesease_int, deseasetype_chr FROM (
                         SELECT DISTINCT ON (d.seqid_int) d.icdcode_vchr, i.infectiondesease_int, i.deseasetype_chr
                         FROM emr_diagnosis d JOIN inf_icd i ON upper(d.icdcode_vchr) LIKE upper(i.icdcode_vchr) || '%'
@@ -255,7 +255,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecord = null;
             try
             {
-                clsInfectionRecord_VO[] arr = clsCardMap.ToArray(clsDbHelper.Query(clsCardMap.SelectSql +
+                clsInfectionRecord_VO[] arr = clsCardMap.m_objToArray(clsDbHelper.m_dtQuery(clsCardMap.c_strSelectSql +
                     @"WHERE r.patientid_chr = @p AND r.hospitalid_chr = @h AND r.illtype1_int = 1
                         AND (r.infectioncontent_int = @t OR r.infectionnode_int = @t)
                       ORDER BY r.recorddate_dat DESC LIMIT 1",
@@ -266,13 +266,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        /// <summary>唯一调用者传的是病人 id(S4)：该病人最近的疑似病例卡</summary>
+        /// <summary>唯一调用者传的是病人 id：该病人最近的疑似病例卡</summary>
         public long m_lngGetDoubtRecord(IPrincipal p_objPrincipal, string p_strsSeqId, String p_strHospitalId, out clsInfectionRecord_VO p_objRecord)
         {
             p_objRecord = null;
             try
             {
-                clsInfectionRecord_VO[] arr = clsCardMap.ToArray(clsDbHelper.Query(clsCardMap.SelectSql +
+                clsInfectionRecord_VO[] arr = clsCardMap.m_objToArray(clsDbHelper.m_dtQuery(clsCardMap.c_strSelectSql +
                     "WHERE r.patientid_chr = @p AND r.hospitalid_chr = @h AND r.illtype1_int = 1 ORDER BY r.recorddate_dat DESC LIMIT 1",
                     "p", p_strsSeqId, "h", p_strHospitalId));
                 if (arr.Length > 0) p_objRecord = arr[0];
@@ -291,11 +291,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             {
                 const string strCols = "SELECT regionid, regionname_vchr, parentid, level_int FROM bse_region ";
                 if (!string.IsNullOrEmpty(parentid))
-                    dtRegions = clsDbHelper.Query(strCols + "WHERE parentid = @p ORDER BY regionid", "p", parentid);
+                    dtRegions = clsDbHelper.m_dtQuery(strCols + "WHERE parentid = @p ORDER BY regionid", "p", parentid);
                 else if (!string.IsNullOrEmpty(regionid))
-                    dtRegions = clsDbHelper.Query(strCols + "WHERE regionid = @r", "r", regionid);
+                    dtRegions = clsDbHelper.m_dtQuery(strCols + "WHERE regionid = @r", "r", regionid);
                 else
-                    dtRegions = clsDbHelper.Query(strCols + "WHERE parentid = '0' ORDER BY regionid");
+                    dtRegions = clsDbHelper.m_dtQuery(strCols + "WHERE parentid = '0' ORDER BY regionid");
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -312,7 +312,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
                 foreach (string strName in (regionValue ?? "").Split('-'))
                 {
                     if (string.IsNullOrEmpty(strName.Trim())) break;
-                    DataTable dt = clsDbHelper.Query("SELECT regionid, regionname_vchr FROM bse_region WHERE parentid = @p AND regionname_vchr = @n",
+                    DataTable dt = clsDbHelper.m_dtQuery("SELECT regionid, regionname_vchr FROM bse_region WHERE parentid = @p AND regionname_vchr = @n",
                         "p", strParent, "n", strName.Trim());
                     if (dt.Rows.Count == 0) break;
                     dtFound = dt;

@@ -36,12 +36,12 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_lngSeqId = -1;
             try
             {
-                List<KeyValuePair<string, object>> lstCols = clsCardMap.Columns(p_objRecord);
+                List<KeyValuePair<string, object>> lstCols = clsCardMap.m_lstColumns(p_objRecord);
                 string strCols = string.Join(", ", lstCols.Select(kv => kv.Key));
                 string strVals = string.Join(", ", lstCols.Select(kv => "@" + kv.Key));
-                p_lngSeqId = Convert.ToInt64(clsDbHelper.Scalar(
+                p_lngSeqId = Convert.ToInt64(clsDbHelper.m_objScalar(
                     "INSERT INTO inf_record (" + strCols + ", hospitalid_chr) VALUES (" + strVals + ", @hosp) RETURNING seqid_int",
-                    clsCardMap.ToParams(lstCols, "hosp", p_strHospitalId)));
+                    clsCardMap.m_objToParams(lstCols, "hosp", p_strHospitalId)));
                 if (p_blnIsSynPatient) m_mthSynPatient(p_objRecord);
                 return 1;
             }
@@ -53,34 +53,34 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                List<KeyValuePair<string, object>> lstCols = clsCardMap.Columns(p_objclsInfectRecord);
+                List<KeyValuePair<string, object>> lstCols = clsCardMap.m_lstColumns(p_objclsInfectRecord);
                 string strSet = string.Join(", ", lstCols.Select(kv => kv.Key + " = @" + kv.Key));
-                clsDbHelper.Exec("UPDATE inf_record SET " + strSet + " WHERE seqid_int = @seq AND hospitalid_chr = @hosp",
-                    clsCardMap.ToParams(lstCols, "seq", p_objclsInfectRecord.m_lngSeqId_int, "hosp", p_strHospitalId));
+                clsDbHelper.m_intExec("UPDATE inf_record SET " + strSet + " WHERE seqid_int = @seq AND hospitalid_chr = @hosp",
+                    clsCardMap.m_objToParams(lstCols, "seq", p_objclsInfectRecord.m_lngSeqId_int, "hosp", p_strHospitalId));
                 if (p_blnIsSynPatient) m_mthSynPatient(p_objclsInfectRecord);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        private static void m_mthSynPatient(clsInfectionRecord_VO vo)
+        private static void m_mthSynPatient(clsInfectionRecord_VO p_objRecord)
         {
-            clsDbHelper.Exec(
+            clsDbHelper.m_intExec(
                 @"UPDATE bse_patient SET patientname_vchr = @n, sex_chr = @s, birth_dat = @b, idcard_vchr = @i, linkphone_vchr = @l,
                     workplace_vchr = @w, parentname_vchr = @pn, provice_vchr = @a1, city_vchr = @a2, county_vchr = @a3, town_vchr = @a4,
                     village_vchr = @a5, road_vchr = @a6 WHERE patientid_chr = @p",
-                "n", vo.m_strPatientName_vchr, "s", vo.m_strPatientSex, "b", vo.m_dtmBirthday_dat, "i", vo.m_strIdCard_vchr,
-                "l", vo.m_strPatientLinkPhone_vchr, "w", vo.m_strWorkPlace_vchr, "pn", vo.m_strPatientParentName_vchr,
-                "a1", vo.m_strPatientAddressProvice_vchr, "a2", vo.m_strPatientAddressCity_vchr, "a3", vo.m_strPatientAddressCounty_vchr,
-                "a4", vo.m_strPatientAddressTown_vchr, "a5", vo.m_strPatientAddressVillage_vchr, "a6", vo.m_strPatientAddressRoad_vchr,
-                "p", vo.m_strPatientID_chr);
+                "n", p_objRecord.m_strPatientName_vchr, "s", p_objRecord.m_strPatientSex, "b", p_objRecord.m_dtmBirthday_dat, "i", p_objRecord.m_strIdCard_vchr,
+                "l", p_objRecord.m_strPatientLinkPhone_vchr, "w", p_objRecord.m_strWorkPlace_vchr, "pn", p_objRecord.m_strPatientParentName_vchr,
+                "a1", p_objRecord.m_strPatientAddressProvice_vchr, "a2", p_objRecord.m_strPatientAddressCity_vchr, "a3", p_objRecord.m_strPatientAddressCounty_vchr,
+                "a4", p_objRecord.m_strPatientAddressTown_vchr, "a5", p_objRecord.m_strPatientAddressVillage_vchr, "a6", p_objRecord.m_strPatientAddressRoad_vchr,
+                "p", p_objRecord.m_strPatientID_chr);
         }
 
         public long m_lngDelInfectionRecords(IPrincipal p_objPrincipal, Int64[] p_lngSeqIdArr, String p_strHospitalId)
         {
             try
             {
-                clsDbHelper.Exec("DELETE FROM inf_record WHERE seqid_int = ANY(@ids) AND hospitalid_chr = @h", "ids", p_lngSeqIdArr ?? new long[0], "h", p_strHospitalId);
+                clsDbHelper.m_intExec("DELETE FROM inf_record WHERE seqid_int = ANY(@ids) AND hospitalid_chr = @h", "ids", p_lngSeqIdArr ?? new long[0], "h", p_strHospitalId);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -91,7 +91,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                clsDbHelper.Exec("UPDATE inf_record SET correctreportid_int = @seq WHERE seqid_int = @need AND hospitalid_chr = @h",
+                clsDbHelper.m_intExec("UPDATE inf_record SET correctreportid_int = @seq WHERE seqid_int = @need AND hospitalid_chr = @h",
                     "seq", p_lngSeqId, "need", p_lngNeedCurrentId, "h", p_strHospitalId);
                 return 1;
             }
@@ -104,7 +104,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecordArr = null;
             try
             {
-                p_objRecordArr = clsCardMap.ToArray(clsDbHelper.Query(clsCardMap.SelectSql +
+                p_objRecordArr = clsCardMap.m_objToArray(clsDbHelper.m_dtQuery(clsCardMap.c_strSelectSql +
                     @"WHERE r.hospitalid_chr = @h AND r.reporthaschecked_int = 0 AND r.recorddate_dat >= current_date
                       ORDER BY r.recorddate_dat DESC, r.seqid_int DESC", "h", p_strHospitalId));
                 return 1;
@@ -117,7 +117,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                clsDbHelper.Exec("UPDATE inf_record SET commitseqid_int = @pre WHERE seqid_int = @bac AND hospitalid_chr = @h",
+                clsDbHelper.m_intExec("UPDATE inf_record SET commitseqid_int = @pre WHERE seqid_int = @bac AND hospitalid_chr = @h",
                     "pre", p_lngPreSeqId == -1 ? (object)null : p_lngPreSeqId, "bac", p_lngBacSeqId, "h", p_strHospitalId);
                 return 1;
             }
@@ -138,13 +138,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
                 foreach (clsInfectionConfig_VO vo in p_objConfigArr ?? new clsInfectionConfig_VO[0])
                 {
                     string strKind;
-                    if (vo != null && vo.m_strnamespace_vchr != null && clsDbHelper.SheetKindOfForm.TryGetValue(vo.m_strnamespace_vchr, out strKind))
+                    if (vo != null && vo.m_strnamespace_vchr != null && clsDbHelper.m_dicSheetKindOfForm.TryGetValue(vo.m_strnamespace_vchr, out strKind))
                         lstKinds.Add(strKind);
                 }
-                clsDbHelper.Exec(
+                clsDbHelper.m_intExec(
                     @"DELETE FROM inf_addition WHERE sheetkind_vchr = ANY(@k) AND patientid_chr = @p
                       AND recorddate_dat = date_trunc('second', @d::timestamp) AND status_int = @s AND hospitalid_chr = @h",
-                    "k", lstKinds.ToArray(), "p", p_strPatientId, "d", clsDbHelper.ToDate(p_strRecordDate), "s", p_intStatus, "h", p_strHospitalId);
+                    "k", lstKinds.ToArray(), "p", p_strPatientId, "d", clsDbHelper.m_dtmToDate(p_strRecordDate), "s", p_intStatus, "h", p_strHospitalId);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -156,7 +156,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_dtFirstRecordDate = DateTime.MinValue;
             try
             {
-                p_dtFirstRecordDate = clsDbHelper.DateOf(clsDbHelper.Scalar(
+                p_dtFirstRecordDate = clsDbHelper.m_dtmValueOf(clsDbHelper.m_objScalar(
                     @"SELECT min(recorddate_dat) FROM inf_record WHERE patientid_chr = @p AND hospitalid_chr = @h
                         AND (infectioncontent_int = @t OR infectionnode_int = @t)",
                     "p", p_strPatientId, "h", p_strHospitalId, "t", p_intInfectionType));
@@ -172,7 +172,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecordArr = null;
             try
             {
-                DataTable dt = clsDbHelper.Query(
+                DataTable dt = clsDbHelper.m_dtQuery(
                     "SELECT operaname_vchr, dllname_vchr, namespace_vchr FROM inf_config WHERE infectionid_int = @id ORDER BY sort_int, seqid_int",
                     "id", p_intInfectionId);
                 List<clsInfectionConfig_VO> lst = new List<clsInfectionConfig_VO>();
@@ -190,7 +190,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        private const string AliasSql =
+        private const string c_strAliasSql =
             @"SELECT a.infectionid, a.aliasname, a.diseasetype,
                      (SELECT d.dictname_vchr FROM bse_dict d WHERE d.dictseqid_chr = a.infectionid
                       ORDER BY d.dictkind_chr = 135, d.dictkind_chr = 0 LIMIT 1) AS infectionname
@@ -202,7 +202,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_dtResult = null;
             try
             {
-                p_dtResult = clsDbHelper.Query(AliasSql + "ORDER BY a.infectionid, a.aliasname", "h", p_strHospitalId);
+                p_dtResult = clsDbHelper.m_dtQuery(c_strAliasSql + "ORDER BY a.infectionid, a.aliasname", "h", p_strHospitalId);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
@@ -214,7 +214,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecordArr = new clsInfectionAlias_VO[0];
             try
             {
-                DataTable dt = clsDbHelper.Query(AliasSql + "AND a.infectionid = ANY(@ids) ORDER BY a.infectionid, a.aliasname",
+                DataTable dt = clsDbHelper.m_dtQuery(c_strAliasSql + "AND a.infectionid = ANY(@ids) ORDER BY a.infectionid, a.aliasname",
                     "h", p_strHospitalId, "ids", p_lngInfectionIDArr ?? new long[0]);
                 List<clsInfectionAlias_VO> lst = new List<clsInfectionAlias_VO>();
                 foreach (DataRow dr in dt.Rows)
@@ -223,7 +223,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
                     vo.m_lngInfectionID = Convert.ToInt64(dr["infectionid"]);
                     vo.m_strInfectionAlias = dr["aliasname"].ToString();
                     vo.m_strAliasType = dr["diseasetype"].ToString();
-                    vo.m_strInfectionName = clsDbHelper.StrOf(dr["infectionname"]);
+                    vo.m_strInfectionName = clsDbHelper.m_strValueOf(dr["infectionname"]);
                     lst.Add(vo);
                 }
                 p_objRecordArr = lst.ToArray();
@@ -237,7 +237,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             try
             {
                 foreach (clsInfectionAlias_VO vo in p_objRecordArr ?? new clsInfectionAlias_VO[0])
-                    clsDbHelper.Exec(
+                    clsDbHelper.m_intExec(
                         @"INSERT INTO inf_alias (infectionid, aliasname, diseasetype, hospitalid_chr) VALUES (@id, @a, @t, @h)
                           ON CONFLICT DO NOTHING",
                         "id", (int)vo.m_lngInfectionID, "a", vo.m_strInfectionAlias ?? "", "t", vo.m_strAliasType ?? "", "h", p_strHospitalId);
@@ -251,7 +251,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             try
             {
                 foreach (clsInfectionAlias_VO vo in p_objRecordArr ?? new clsInfectionAlias_VO[0])
-                    clsDbHelper.Exec("DELETE FROM inf_alias WHERE infectionid = @id AND aliasname = @a AND diseasetype = @t AND hospitalid_chr = @h",
+                    clsDbHelper.m_intExec("DELETE FROM inf_alias WHERE infectionid = @id AND aliasname = @a AND diseasetype = @t AND hospitalid_chr = @h",
                         "id", (int)vo.m_lngInfectionID, "a", vo.m_strInfectionAlias ?? "", "t", vo.m_strAliasType ?? "", "h", p_strHospitalId);
                 return 1;
             }
@@ -264,7 +264,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             try
             {
                 clsNotInfection_VO vo = p_objNotInfectionVO;
-                clsDbHelper.Exec(
+                clsDbHelper.m_intExec(
                     @"INSERT INTO inf_notinfection (patientid_chr, recorddate_dat, reportdoctor_chr, infectionid_int, diagnoses_vchr, status_int, hospitalid_chr)
                       VALUES (@p, @d, @doc, @id, @diag, @s, @h)",
                     "p", vo.m_strPatientID, "d", vo.m_dtmRecordDate == DateTime.MinValue ? DateTime.Now : vo.m_dtmRecordDate, "doc", vo.m_strReportDoctor,
@@ -280,14 +280,14 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         {
             try
             {
-                clsDbHelper.Exec("UPDATE inf_record SET upload_int = @s WHERE seqid_int = @id AND hospitalid_chr = @h",
+                clsDbHelper.m_intExec("UPDATE inf_record SET upload_int = @s WHERE seqid_int = @id AND hospitalid_chr = @h",
                     "s", p_strStatus, "id", Convert.ToInt64(p_strSeqId), "h", p_strHospitalId);
                 return 1;
             }
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        /// <summary>唯一调用者传的是字典序号(亚型或病种，S5)：返回 standardcode_vchr、dictname_vchr</summary>
+        /// <summary>唯一调用者传的是字典序号(亚型或病种)：返回 standardcode_vchr、dictname_vchr</summary>
         public long m_lngGetInfectionStandardCode(string p_strSeqId, string p_strHospitalId, out DataTable dtResult)
         {
             dtResult = null;
@@ -295,7 +295,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             {
                 int intSeq;
                 int.TryParse(p_strSeqId, out intSeq);
-                dtResult = clsDbHelper.Query(
+                dtResult = clsDbHelper.m_dtQuery(
                     "SELECT standardcode_vchr, dictname_vchr FROM bse_dict WHERE dictseqid_chr = @id AND dictkind_chr NOT IN (0, 135)", "id", intSeq);
                 return 1;
             }

@@ -11,10 +11,6 @@ namespace jalmeBex.Ehr.Base.Gui
     /// </summary>
     public partial class clsCommon
     {
-        public clsCommon()
-        {
-        }
-
         #region 反射创建对象
         /// <summary>
         /// 用反射创建对象: loads the assembly (a file in the program folder, ".dll" may be left out,

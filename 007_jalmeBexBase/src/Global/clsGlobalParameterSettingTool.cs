@@ -1,5 +1,3 @@
-using System;
-
 using jalmeBex.Base.ObjectGenerator;
 using jalmeBex.Ehr.Base.Gui;
 
@@ -15,18 +13,9 @@ namespace jalmeBex.Base.Global.Info
         /// </summary>
         public static string s_strGetSysParameterValue(string p_strParamCode, string p_strHospitalId)
         {
-            string strValue = null;
-            try
-            {
-                long lngRes = clsServiceProxyFactory.Create<Inf_clsCommonQuery>().m_lngGetSysParameter(p_strParamCode, p_strHospitalId, out strValue);
-                if (lngRes <= 0) strValue = null;
-            }
-            catch (Exception ex)
-            {
-                new jalmeBex.Pub.Utility.clsLogText().LogError(ex);
-                strValue = null;
-            }
-            return string.IsNullOrEmpty(strValue) ? "0" : strValue;
+            string strValue;
+            clsServiceProxyFactory.Create<Inf_clsCommonQuery>().m_lngGetSysParameter(p_strParamCode, p_strHospitalId, out strValue);
+            return strValue;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace jalmeBex.Base.Global.Info
 
     /// <summary>
     /// 全局值: sign-in is not rebuilt, so the hospital and the employee come from the appSettings
-    /// "HospitalId" and "EmpId". The start program may assign them before any form opens.
+    /// "HospitalId" and "EmpId".
     /// </summary>
     public static class clsGlobalValueTool
     {
