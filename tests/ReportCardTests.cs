@@ -85,13 +85,41 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void CardSavedTwiceIsOneCardWithSecondValues()
+        public void ReportOnUnreportedPatientOpensCardFilledFromPatient()
+        {
+            Db.Query(@"INSERT INTO bse_patient (patientid_chr, patientname_vchr, sex_chr, birth_dat, linkphone_vchr, provice_vchr, city_vchr, county_vchr)
+                       VALUES (@p0, '周明', '男', '1975-08-01', '13800001111', '山东省', '济南市', '历下区')", m_strId);
+            Db.Query("INSERT INTO emr_diagnosis (patientid_chr, icdcode_vchr, doctorid_chr, hospitalid_chr) VALUES (@p0, 'B26.900', '1001', '0001')", m_strId);
+            string[] strShownArr = null;
+            using (frmUnReportInfection frm = new frmUnReportInfection(true))
+            using (Timer t = new Timer { Interval = 100 })
+            {
+                frm.Show();
+                t.Tick += (s, e) =>
+                {
+                    frmInfectionRecord frmCard = Application.OpenForms.OfType<frmInfectionRecord>().FirstOrDefault();
+                    if (frmCard == null) return;
+                    strShownArr = new[] { frmCard.m_txtPatientName.Text, frmCard.m_rdoMale.Checked.ToString(), frmCard.m_dtpBirthday.Text,
+                        frmCard.m_txtLinkPhone.Text, frmCard.m_cboProvince.Text, frmCard.m_cboCounty.Text };
+                    frmCard.Close();
+                };
+                t.Start();
+                frm.m_dgvInfRecords.ClearSelection();
+                frm.m_dgvInfRecords.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["patientid_chr"].ToString() == m_strId).Selected = true;
+                frm.toolStrip1.Items["tlsReport"].PerformClick();
+            }
+            Assert.Equal(new[] { "周明", "True", "1975年08月01日", "13800001111", "山东省", "历下区" }, strShownArr);
+        }
+
+        [Fact]
+        public void CardSavedTwiceThenModifiedIsOneCardWithLastValues()
         {
             frmInfectionRecord frm = m_frmCard(new clsInfectPatientInfo_VO { m_strPatientId = m_strId, m_strDeseaseDict = "1202" }, "第一次");
             m_mthAnswering(() => frm.m_cmdSave.PerformClick());
             frm.m_txtPatientName.Text = "第二次";
-            frm.m_txtLinkPhone.Text = "13900000000";
             m_mthAnswering(() => frm.m_cmdSave.PerformClick());
+            frm.m_txtLinkPhone.Text = "13900000000";
+            m_mthAnswering(() => frm.m_cmdModify.PerformClick());
             frm.Close();
 
             DataRow dr = Db.Query("SELECT patientname_vchr, patientlinkphone_vchr, infectioncontent_int FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows.Cast<DataRow>().Single();
@@ -137,7 +165,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ManageQueryByDateShowsCardsInRangeAndCorrectLinksThem()
+        public void ManageQueryByDateAndDeptShowsCardsInRangeAndCorrectLinksThem()
         {
             DateTime dtmDay = new DateTime(2001, 1, 1).AddDays(DateTime.Now.Ticks % 3000);
             string strName = "管" + m_strId;
@@ -161,8 +189,11 @@ namespace Program.Tests
             frm.m_dtpEndDate.Value = dtmDay;
             frm.m_chkName.Checked = true;
             frm.m_txtName.Text = strName;
+            frm.m_chkDept.Checked = true;
+            frm.m_txtDept.Text = "感染科"; // the signed-in doctor's department
             frm.tlsQuery.PerformClick();
             Assert.Equal(new[] { lngSeqArr[1], lngSeqArr[0] }, frm.m_lstView.Items.Cast<ListViewItem>().Select(x => ((clsInfectionRecord_VO)x.Tag).m_lngSeqId_int));
+            Assert.Equal("感染科", frm.m_lstView.Items[0].SubItems[5].Text);
 
             foreach (ListViewItem item in frm.m_lstView.Items) item.Selected = true;
             m_mthAnswering(() => frm.tlsCorrect.PerformClick());

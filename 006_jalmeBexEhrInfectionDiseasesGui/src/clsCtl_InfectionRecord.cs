@@ -595,8 +595,8 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         }
 
         /// <summary>
-        /// The record date is whatever the view supplied, and patient info wins over the loaded
-        /// record. The database call is skipped when nothing changed.
+        /// The card keeps the seqid and record date it was saved or loaded with, and patient info
+        /// wins over the loaded record. The database call is skipped when nothing changed.
         /// </summary>
         internal long m_lngUpdateReport()
         {
@@ -604,6 +604,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             clsInfectionRecord_VO m_objVO;
             m_objView.m_mthGetVOFromView(out m_objVO);
             m_objVO.m_lngSeqId_int = m_lngSeqID;
+            m_objVO.m_strRecordDate_dat = m_strRecordDate;
             if (_m_objPatientInfo != null)
             {
                 m_objVO.m_strInfectionICD = _m_objPatientInfo.m_strDeseaseICD;

@@ -271,6 +271,46 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         }
 
         /// <summary>
+        /// 按名称逐级选定省、市、县、镇
+        /// </summary>
+        private void m_mthSelectAddress(string p_strProvince, string p_strCity, string p_strCounty, string p_strTown)
+        {
+            m_mthSelectName(m_cboProvince, p_strProvince);
+            m_mthFillRegion(m_cboCity, m_strGetCode(m_cboProvince));
+            m_mthSelectName(m_cboCity, p_strCity);
+            m_mthFillRegion(m_cboCounty, m_strGetCode(m_cboCity));
+            m_mthSelectName(m_cboCounty, p_strCounty);
+            m_mthFillRegion(m_cboTown, m_strGetCode(m_cboCounty));
+            m_mthSelectName(m_cboTown, p_strTown);
+        }
+
+        /// <summary>
+        /// 新卡显示病人的基本信息
+        /// </summary>
+        private void m_mthShowPatient(clsInfectPatientInfo_VO p_objPatient)
+        {
+            m_blnShowing = true;
+            try
+            {
+                m_txtPatientName.Text = p_objPatient.m_strPatientName;
+                m_txtParentName.Text = p_objPatient.m_strParentName;
+                m_txtIdCard.Text = p_objPatient.m_strIdCard;
+                m_rdoMale.Checked = p_objPatient.m_strSex == "男";
+                m_rdoFemale.Checked = p_objPatient.m_strSex == "女";
+                m_mthSetDate(m_dtpBirthday, p_objPatient.m_dtmBirthday);
+                m_txtLinkPhone.Text = p_objPatient.m_strLinkPhone;
+                m_txtWorkPlace.Text = p_objPatient.m_strWorkPlace;
+                m_mthSelectAddress(p_objPatient.m_strProvince, p_objPatient.m_strCity, p_objPatient.m_strCounty, p_objPatient.m_strTown);
+                m_txtVillage.Text = p_objPatient.m_strVillage;
+                m_txtRoad.Text = p_objPatient.m_strRoad;
+            }
+            finally
+            {
+                m_blnShowing = false;
+            }
+        }
+
+        /// <summary>
         /// 把报告卡显示到界面
         /// </summary>
         private void m_mthShowVO(clsInfectionRecord_VO p_objVO)
@@ -293,13 +333,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 m_mthSelectCode(m_cboBeyond, p_objVO.m_intPatientBeyond_int.ToString().PadLeft(2, '0'));
                 m_mthSelectCode(m_cboCareer, p_objVO.m_intPatientCareer_int);
 
-                m_mthSelectName(m_cboProvince, p_objVO.m_strPatientAddressProvice_vchr);
-                m_mthFillRegion(m_cboCity, m_strGetCode(m_cboProvince));
-                m_mthSelectName(m_cboCity, p_objVO.m_strPatientAddressCity_vchr);
-                m_mthFillRegion(m_cboCounty, m_strGetCode(m_cboCity));
-                m_mthSelectName(m_cboCounty, p_objVO.m_strPatientAddressCounty_vchr);
-                m_mthFillRegion(m_cboTown, m_strGetCode(m_cboCounty));
-                m_mthSelectName(m_cboTown, p_objVO.m_strPatientAddressTown_vchr);
+                m_mthSelectAddress(p_objVO.m_strPatientAddressProvice_vchr, p_objVO.m_strPatientAddressCity_vchr, p_objVO.m_strPatientAddressCounty_vchr, p_objVO.m_strPatientAddressTown_vchr);
                 m_txtVillage.Text = p_objVO.m_strPatientAddressVillage_vchr;
                 m_txtRoad.Text = p_objVO.m_strPatientAddressRoad_vchr;
 
@@ -447,11 +481,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             p_objVO.m_strSHURULAIYUANDI = m_strGetCode(m_cboPlace);
             p_objVO.m_strSHURULAIYUANDIQT = m_txtPlaceOther.Text.Trim();
             p_objVO.m_strCHUYUANRIQI = m_txtOutHosDate.Text.Trim();
+            if (m_objController._m_objPatientInfo != null)
+            {
+                p_objVO.m_strPatientCard = m_objController._m_objPatientInfo.m_strPatientCardId;
+                p_objVO.m_strInPatientID = m_objController._m_objPatientInfo.m_strInPatientId;
+            }
         }
 
-        /// <summary>
-        /// 保存前检查：病名必须选定
-        /// </summary>
         #endregion 显示与取值
 
         #region Event
@@ -490,6 +526,8 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 m_mthSelectName(m_cboReportDoctor, m_objController.m_strReturnDoctorName(LoginInfo.m_strEmpID));
             m_mthSetDate(m_dtpReportDate, DateTime.Now);
 
+            if (m_objController._m_objPatientInfo != null)
+                m_mthShowPatient(m_objController._m_objPatientInfo);
             if (m_objShownVO != null)
             {
                 m_mthShowVO(m_objShownVO);

@@ -176,6 +176,8 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 drNew["patientcardid"] = drOrg["patientcardid_chr"];
                 drNew["inpatientid"] = drOrg["inpatientid_chr"];
                 drNew["sexname"] = drOrg["sexname"];
+                // A row without a birth date keeps this future date, which gives an empty age.
+                dtBirthDate = DateTime.MaxValue;
                 clsCommon.m_mthConvert(drOrg["birthdate_dat"], ref dtBirthDate);
                 drNew["age"] = clsCommon.m_strBirthDay2Age(dtBirthDate);
                 // The node id is preferred, and the content id is used when the node id is zero or

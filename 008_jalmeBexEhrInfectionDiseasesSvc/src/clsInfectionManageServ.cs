@@ -72,7 +72,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        /// <summary>按填报时间(含两端)查卡；空串或 null 的条件不过滤，年龄数组为 [最小, 最大] 周岁</summary>
+        /// <summary>按填报时间(含两端)查卡；空串或 null 的条件不过滤，科室按名称或 id，年龄数组为 [最小, 最大] 周岁</summary>
         public long m_lngGetInfectionRecordByDat(IPrincipal p_objPrincipal, String p_strStartDate, String p_strEndDate, String p_strDeptID,
             String p_strEmployeeID, String p_strPatientName, String p_strAddress, int[] p_iAgeArr, String p_strHospitalId,
             out clsInfectionRecord_VO[] p_objRecordArr)
@@ -84,7 +84,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
                 List<object> lstParam = new List<object> { "h", p_strHospitalId };
                 if (!string.IsNullOrEmpty(p_strStartDate)) { strSql += " AND r.recorddate_dat >= @s"; lstParam.AddRange(new object[] { "s", clsDbHelper.m_dtmToDate(p_strStartDate) }); }
                 if (!string.IsNullOrEmpty(p_strEndDate)) { strSql += " AND r.recorddate_dat <= @e"; lstParam.AddRange(new object[] { "e", clsDbHelper.m_dtmToDate(p_strEndDate) }); }
-                if (!string.IsNullOrEmpty(p_strDeptID)) { strSql += " AND r.deptname_vchr = (SELECT deptname_vchr FROM bse_dept WHERE deptid_chr = @dept)"; lstParam.AddRange(new object[] { "dept", p_strDeptID }); }
+                if (!string.IsNullOrEmpty(p_strDeptID)) { strSql += " AND (r.deptname_vchr = @dept OR r.deptname_vchr = (SELECT deptname_vchr FROM bse_dept WHERE deptid_chr = @dept))"; lstParam.AddRange(new object[] { "dept", p_strDeptID }); }
                 if (!string.IsNullOrEmpty(p_strEmployeeID)) { strSql += " AND r.reportdoctorname_vchr = (SELECT lastname_vchr FROM bse_employee WHERE empid_chr = @emp)"; lstParam.AddRange(new object[] { "emp", p_strEmployeeID }); }
                 if (!string.IsNullOrEmpty(p_strPatientName)) { strSql += " AND r.patientname_vchr LIKE @name"; lstParam.AddRange(new object[] { "name", "%" + p_strPatientName + "%" }); }
                 if (!string.IsNullOrEmpty(p_strAddress))
@@ -206,11 +206,27 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             p_objRecord = null;
             try
             {
-                DataTable dt = clsDbHelper.m_dtQuery("SELECT patientid_chr FROM bse_patient WHERE patientid_chr = @p", "p", p_strPatientId);
+                DataTable dt = clsDbHelper.m_dtQuery("SELECT * FROM bse_patient WHERE patientid_chr = @p", "p", p_strPatientId);
                 if (dt.Rows.Count > 0)
                 {
+                    DataRow dr = dt.Rows[0];
                     p_objRecord = new clsInfectPatientInfo_VO();
-                    p_objRecord.m_strPatientId = dt.Rows[0]["patientid_chr"].ToString();
+                    p_objRecord.m_strPatientId = dr["patientid_chr"].ToString();
+                    p_objRecord.m_strPatientName = clsDbHelper.m_strValueOf(dr["patientname_vchr"]);
+                    p_objRecord.m_strSex = clsDbHelper.m_strValueOf(dr["sex_chr"]);
+                    p_objRecord.m_dtmBirthday = clsDbHelper.m_dtmValueOf(dr["birth_dat"]);
+                    p_objRecord.m_strIdCard = clsDbHelper.m_strValueOf(dr["idcard_vchr"]);
+                    p_objRecord.m_strLinkPhone = clsDbHelper.m_strValueOf(dr["linkphone_vchr"]);
+                    p_objRecord.m_strWorkPlace = clsDbHelper.m_strValueOf(dr["workplace_vchr"]);
+                    p_objRecord.m_strParentName = clsDbHelper.m_strValueOf(dr["parentname_vchr"]);
+                    p_objRecord.m_strProvince = clsDbHelper.m_strValueOf(dr["provice_vchr"]);
+                    p_objRecord.m_strCity = clsDbHelper.m_strValueOf(dr["city_vchr"]);
+                    p_objRecord.m_strCounty = clsDbHelper.m_strValueOf(dr["county_vchr"]);
+                    p_objRecord.m_strTown = clsDbHelper.m_strValueOf(dr["town_vchr"]);
+                    p_objRecord.m_strVillage = clsDbHelper.m_strValueOf(dr["village_vchr"]);
+                    p_objRecord.m_strRoad = clsDbHelper.m_strValueOf(dr["road_vchr"]);
+                    p_objRecord.m_strPatientCardId = clsDbHelper.m_strValueOf(dr["patientcardid_chr"]);
+                    p_objRecord.m_strInPatientId = clsDbHelper.m_strValueOf(dr["inpatientid_chr"]);
                 }
                 return 1;
             }

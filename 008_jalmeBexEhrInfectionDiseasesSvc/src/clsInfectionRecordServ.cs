@@ -30,12 +30,16 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         #endregion
 
         #region 报告卡
-        /// <summary>新增报告卡，返回序号；p_blnIsSynPatient 时把人口学信息写回病人表</summary>
+        /// <summary>新增报告卡，返回序号；未带科室时记登录员工的科室；p_blnIsSynPatient 时把人口学信息写回病人表</summary>
         public long m_lngSaveReport(IPrincipal objPrincipal, clsInfectionRecord_VO p_objRecord, bool p_blnIsSynPatient, String p_strHospitalId, out Int64 p_lngSeqId)
         {
             p_lngSeqId = -1;
             try
             {
+                if (string.IsNullOrEmpty(p_objRecord.m_strDeptName))
+                    p_objRecord.m_strDeptName = clsDbHelper.m_strValueOf(clsDbHelper.m_objScalar(
+                        "SELECT d.deptname_vchr FROM bse_employee e JOIN bse_dept d ON d.deptid_chr = e.deptid_chr WHERE e.empid_chr = @emp",
+                        "emp", objPrincipal.Identity.Name));
                 List<KeyValuePair<string, object>> lstCols = clsCardMap.m_lstColumns(p_objRecord);
                 string strCols = string.Join(", ", lstCols.Select(kv => kv.Key));
                 string strVals = string.Join(", ", lstCols.Select(kv => "@" + kv.Key));
@@ -48,12 +52,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        /// <summary>按 m_lngSeqId_int 修改报告卡</summary>
+        /// <summary>按 m_lngSeqId_int 修改报告卡；未带科室时保留原科室</summary>
         public long m_lngUpdateReport(IPrincipal p_objPrincipal, clsInfectionRecord_VO p_objclsInfectRecord, bool p_blnIsSynPatient, String p_strHospitalId)
         {
             try
             {
                 List<KeyValuePair<string, object>> lstCols = clsCardMap.m_lstColumns(p_objclsInfectRecord);
+                lstCols.RemoveAll(kv => kv.Key == "deptname_vchr" && string.IsNullOrEmpty((string)kv.Value));
                 string strSet = string.Join(", ", lstCols.Select(kv => kv.Key + " = @" + kv.Key));
                 clsDbHelper.m_intExec("UPDATE inf_record SET " + strSet + " WHERE seqid_int = @seq AND hospitalid_chr = @hosp",
                     clsCardMap.m_objToParams(lstCols, "seq", p_objclsInfectRecord.m_lngSeqId_int, "hosp", p_strHospitalId));

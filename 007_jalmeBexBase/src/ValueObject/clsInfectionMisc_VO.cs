@@ -9,6 +9,21 @@ namespace jalmeBex.Ehr.ValueObject
         public string m_strPatientId;
         public string m_strDeseaseICD;
         public string m_strDeseaseDict;
+        public string m_strPatientName;
+        public string m_strSex;
+        public DateTime m_dtmBirthday;
+        public string m_strIdCard;
+        public string m_strLinkPhone;
+        public string m_strWorkPlace;
+        public string m_strParentName;
+        public string m_strProvince;
+        public string m_strCity;
+        public string m_strCounty;
+        public string m_strTown;
+        public string m_strVillage;
+        public string m_strRoad;
+        public string m_strPatientCardId;
+        public string m_strInPatientId;
     }
 
     /// <summary>传染病附卡配置 (supplementary sheet configured for an infection) value object.</summary>
