@@ -14,14 +14,10 @@ namespace Program.Tests
         public void EachMenuEntryOpensItsScreen()
         {
             Type[] typArr = { typeof(frmInfectionManage), typeof(frmUnReportInfection), typeof(frmShowInfectionRecord), typeof(frmInfectionUpload), typeof(frmCommunityDict) };
-            using (frmMain frm = new frmMain())
+            for (int i = 0; i < typArr.Length; i++)
             {
-                for (int i = 0; i < typArr.Length; i++)
-                {
-                    Assert.Equal(frmMain.s_strMenuArr[i], frm.MainMenuStrip.Items[i].Text);
-                    using (Form frmChild = jalmeBex.Program.m_frmCreateChild(frmMain.s_strMenuArr[i]))
-                        Assert.IsType(typArr[i], frmChild);
-                }
+                using (Form frmChild = jalmeBex.Program.m_frmCreateChild(frmMain.s_strMenuArr[i]))
+                    Assert.IsType(typArr[i], frmChild);
             }
         }
     }

@@ -25,7 +25,6 @@ namespace JunLib.Helper
     public class HttpResult
     {
         public string Html { get; set; }
-        public HttpStatusCode StatusCode { get; set; }
     }
 
     public class HttpHelper
@@ -68,7 +67,6 @@ namespace JunLib.Helper
 
         private static void m_mthRead(HttpWebResponse response, HttpItem item, HttpResult result)
         {
-            result.StatusCode = response.StatusCode;
             using (StreamReader reader = new StreamReader(response.GetResponseStream(), item.Encoding ?? Encoding.UTF8))
                 result.Html = reader.ReadToEnd();
         }

@@ -162,19 +162,6 @@ namespace Sybase.DataWindow
             return m_dtbRows.Rows.Count;
         }
 
-        public int RowCount
-        {
-            get { return m_dtbRows.Rows.Count; }
-        }
-
-        /// <summary>The value of a column in a row (1-based) as text; "" when there is no such cell.</summary>
-        public string GetItemString(int p_intRow, string p_strColumn)
-        {
-            if (p_intRow < 1 || p_intRow > m_dtbRows.Rows.Count || !m_dtbRows.Columns.Contains(p_strColumn))
-                return "";
-            return Convert.ToString(m_dtbRows.Rows[p_intRow - 1][p_strColumn]);
-        }
-
         public int SetRedrawOff()
         {
             m_blnRedraw = false;
