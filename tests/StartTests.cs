@@ -1,5 +1,6 @@
 // The start: each menu entry of the main window opens its screen through Program's own code.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using jalmeBex;
 using jalmeBex.CommunitySystem;
@@ -14,10 +15,15 @@ namespace Program.Tests
         public void EachMenuEntryOpensItsScreen()
         {
             Type[] typArr = { typeof(frmInfectionManage), typeof(frmUnReportInfection), typeof(frmShowInfectionRecord), typeof(frmInfectionUpload), typeof(frmCommunityDict) };
-            for (int i = 0; i < typArr.Length; i++)
+            using (frmMain frm = new frmMain())
             {
-                using (Form frmChild = jalmeBex.Program.m_frmCreateChild(frmMain.s_strMenuArr[i]))
-                    Assert.IsType(typArr[i], frmChild);
+                frm.Show();
+                ToolStripItem[] itemArr = frm.MainMenuStrip.Items.Cast<ToolStripItem>().ToArray(); // before a maximized child adds its own
+                for (int i = 0; i < typArr.Length; i++)
+                {
+                    itemArr[i].PerformClick();
+                    Assert.Single(frm.MdiChildren, f => f.GetType() == typArr[i]);
+                }
             }
         }
     }
