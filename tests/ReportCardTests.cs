@@ -56,6 +56,7 @@ namespace Program.Tests
             frmInfectionRecord frm = new frmInfectionRecord(p_objPatient);
             frm.Show();
             frm.m_txtPatientName.Text = p_strName;
+            frm.m_cboCareer.SelectedIndex = 1;
             return frm;
         }
 
@@ -126,6 +127,31 @@ namespace Program.Tests
             Assert.Equal("第二次", dr["patientname_vchr"]);
             Assert.Equal("13900000000", dr["patientlinkphone_vchr"]);
             Assert.Equal(1202, dr["infectioncontent_int"]);
+        }
+
+        [Fact]
+        public void CardWithoutCareerIsNotSaved()
+        {
+            frmInfectionRecord frm = m_frmCard(new clsInfectPatientInfo_VO { m_strPatientId = m_strId, m_strDeseaseDict = "1202" }, "无人群分类");
+            frm.m_cboCareer.SelectedIndex = 0;
+            m_mthAnswering(() => frm.m_cmdSave.PerformClick());
+            frm.Close();
+            Assert.Empty(Db.Query("SELECT 1 FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows);
+        }
+
+        [Fact]
+        public void AuditKeepsCardNumbersCorrectionLinkAndUploadMark()
+        {
+            frmInfectionRecord frm = m_frmCard(new clsInfectPatientInfo_VO { m_strPatientId = m_strId, m_strDeseaseDict = "1202",
+                m_strPatientCardId = "MZ2001", m_strInPatientId = "ZY2001" }, "审核病人");
+            m_mthAnswering(() => frm.m_cmdSave.PerformClick());
+            Db.Query("UPDATE inf_record SET correctreportid_int = 7, correctdate_dat = current_date, upload_int = '1' WHERE patientid_chr = @p0", m_strId);
+            m_mthAnswering(() => frm.m_cmdAudit.PerformClick());
+            m_mthAnswering(() => frm.m_cmdAudit.PerformClick()); // 确认审核
+            frm.Close();
+            DataRow dr = Db.Query(@"SELECT patientcardid_chr, inpatientid_chr, correctreportid_int, correctdate_dat, upload_int, reporthaschecked_int
+                                    FROM inf_record WHERE patientid_chr = @p0", m_strId).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "MZ2001", "ZY2001", 7L, DateTime.Today, "1", 1 }, dr.ItemArray);
         }
 
         [Fact]

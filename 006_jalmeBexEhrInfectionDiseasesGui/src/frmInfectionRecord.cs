@@ -588,10 +588,21 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         }
 
         /// <summary>
+        /// 保存、修改前：报告卡打印按人群分类勾选，未选时提示
+        /// </summary>
+        private bool m_blnCareerChosen()
+        {
+            if (m_strGetCode(m_cboCareer) != "") return true;
+            MessageBox.Show("请选择人群分类！", "传染病报告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>
         /// 保存：首次新增，之后修改同一张卡
         /// </summary>
         private void m_cmdSave_Click(object sender, EventArgs e)
         {
+            if (!m_blnCareerChosen()) return;
             if (m_objController.m_lngSaveReport() > 0)
             {
                 m_cmdModify.Enabled = true;
@@ -608,6 +619,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// </summary>
         private void m_cmdModify_Click(object sender, EventArgs e)
         {
+            if (!m_blnCareerChosen()) return;
             if (m_objController.m_lngSeqID <= 0)
             {
                 if (m_objShownVO == null) return;

@@ -52,13 +52,14 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
             catch (Exception ex) { return m_lngError(ex); }
         }
 
-        /// <summary>按 m_lngSeqId_int 修改报告卡；未带科室时保留原科室</summary>
+        /// <summary>按 m_lngSeqId_int 修改报告卡；未带科室、门诊号、住院号时保留原值；订正与上传标记只由各自的调用写入</summary>
         public long m_lngUpdateReport(IPrincipal p_objPrincipal, clsInfectionRecord_VO p_objclsInfectRecord, bool p_blnIsSynPatient, String p_strHospitalId)
         {
             try
             {
                 List<KeyValuePair<string, object>> lstCols = clsCardMap.m_lstColumns(p_objclsInfectRecord);
-                lstCols.RemoveAll(kv => kv.Key == "deptname_vchr" && string.IsNullOrEmpty((string)kv.Value));
+                lstCols.RemoveAll(kv => new[] { "correctreportid_int", "correctdate_dat", "upload_int" }.Contains(kv.Key)
+                    || new[] { "deptname_vchr", "patientcardid_chr", "inpatientid_chr" }.Contains(kv.Key) && string.IsNullOrEmpty((string)kv.Value));
                 string strSet = string.Join(", ", lstCols.Select(kv => kv.Key + " = @" + kv.Key));
                 clsDbHelper.m_intExec("UPDATE inf_record SET " + strSet + " WHERE seqid_int = @seq AND hospitalid_chr = @hosp",
                     clsCardMap.m_objToParams(lstCols, "seq", p_objclsInfectRecord.m_lngSeqId_int, "hosp", p_strHospitalId));
