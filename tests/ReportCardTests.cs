@@ -30,7 +30,7 @@ namespace Program.Tests
             return new clsInfectPatientInfo_VO { m_strPatientId = m_strId, m_strDeseaseICD = "B26.900", m_strDeseaseDict = "1202" };
         }
 
-        private static void m_mthAnswering(Action p_act)
+        internal static void m_mthAnswering(Action p_act)
         {
             using (Timer t = new Timer { Interval = 100 })
             {

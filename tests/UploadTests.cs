@@ -1,9 +1,12 @@
-// Upload to the regional reporting platform: the providers against the platform stand-in (stubs/Platform),
-// started here on the port that tests/App.config names.
+// Upload to the regional reporting platform: the upload screen and the providers against the platform stand-in
+// (stubs/Platform), started here on the port that tests/App.config names.
 using System;
 using System.Configuration;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using jalmeBex.Base.Global.Info;
 using jalmeBex.Ehr.InfectionDiseases.Gui;
 using jalmeBex.Ehr.ValueObject;
@@ -63,26 +66,26 @@ namespace Program.Tests
             };
         }
 
-        private static clsInfectionRecord_VO m_objQuery(clsDcl_InfectionManage p_objSvc, long p_lngSeqId)
+        private static void m_mthMouse(DataGridView p_dgv, string p_strOn, int p_intCol, int p_intRow)
         {
-            clsInfectionRecord_VO[] arr;
-            p_objSvc.m_lngGetInfectionRecordByDat(DateTime.Today.ToString("yyyy-MM-dd 00:00:00"), DateTime.Today.ToString("yyyy-MM-dd 23:59:59"), "", "", "", "", null, out arr);
-            return arr.Single(p => p.m_lngSeqId_int == p_lngSeqId);
+            Rectangle rect = p_dgv.GetCellDisplayRectangle(p_intCol, p_intRow, false);
+            typeof(Control).GetMethod(p_strOn, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p_dgv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0) });
         }
 
         [Fact]
-        public void CardAcceptedThenMarkedUploaded()
+        public void CardTickedOnUploadScreenIsUploaded()
         {
-            clsInfectionRecord_VO card = m_objCard("上传测试", "天桥区", "北坦街道");
             long seqId;
-            Assert.Equal(1, new clsDcl_InfectionRecord().m_lngSaveReport(card, out seqId));
-            clsDcl_InfectionManage svc = new clsDcl_InfectionManage();
-            Assert.Equal("0", m_objQuery(svc, seqId).m_strUploadInt);
-
-            InfectionUploadResponse res = new InfectionUploadProvider().Execute(InfectionConvert.Convert(m_objQuery(svc, seqId)));
-            Assert.True(res.success, res.msg);
-            Assert.Equal(1, svc.m_lngUploadedStatus(seqId.ToString(), "1"));
-            Assert.Equal("1", m_objQuery(svc, seqId).m_strUploadInt);
+            Assert.Equal(1, new clsDcl_InfectionRecord().m_lngSaveReport(m_objCard("上传测试", "天桥区", "北坦街道"), out seqId));
+            frmInfectionUpload frm = new frmInfectionUpload();
+            frm.Show();
+            ((Button)frm.Controls.Find("btnQuery", true).Single()).PerformClick();
+            DataGridView dgv = (DataGridView)frm.Controls.Find("dgvInfectionData", true).Single();
+            m_mthMouse(dgv, "OnMouseDown", 0, 0); // a click as the grid receives it, on the first row's (the newest card's) check box
+            m_mthMouse(dgv, "OnMouseUp", 0, 0);
+            m_mthMouse(dgv, "OnMouseDown", 2, 0);
+            ReportCardTests.m_mthAnswering(() => ((Button)frm.Controls.Find("btnUpload", true).Single()).PerformClick());
+            Assert.Equal("1", Db.Query("SELECT upload_int FROM inf_record WHERE seqid_int = @p0", seqId).Rows[0][0]);
             Assert.Contains("\"name\":\"上传测试\"", File.ReadAllText(m_strOutFile));
         }
 

@@ -89,6 +89,16 @@ namespace SelsaTra.Forms.Controls
         }
 
         /// <summary>
+        /// As on .NET, a click on the current cell does not begin editing it when the grid is edited only programmatically
+        /// (Mono's grid would, and its next mouse-down or loss of focus would then commit the check box's editing value
+        /// over the value the program set).
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && EditMode != DataGridViewEditMode.EditProgrammatically);
+        }
+
+        /// <summary>
         /// As on .NET, a check box cell whose value is the column's TrueValue shows ticked (Mono's grid only ticks bool values).
         /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
