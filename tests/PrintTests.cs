@@ -2,9 +2,11 @@
 // calls it (without the modal preview of clsCommon.PrintDialog); the card reads its option lists from the
 // dictionary in PostgreSQL (008 db/setup.sh must have loaded the seed).
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using jalmeBex.Base.Global.Info;
 using jalmeBex.Base.ObjectGenerator;
@@ -130,7 +132,7 @@ namespace Program.Tests
             {
                 m_strPATIENTNAME_VCHR = "李四", m_strPATIENTSEX = "女", m_intISPROVICEHERE_INT = 24,
                 m_intREALAGEUNIT_INT = 3, m_intREALAGE_INT = 9, m_strILLDATE_DAT = new DateTime(2024, 1, 2),
-                m_strREPORTDATE_DAT = new DateTime(2024, 1, 3)
+                m_strEXAMINEDATE_DAT = new DateTime(2024, 1, 5), m_strREPORTDATE_DAT = new DateTime(2024, 1, 3)
             });
             Assert.Equal("p_cs_std", dw.DataWindowObject);
             Assert.Equal("李四", dw.Describe("t_name.text"));
@@ -139,6 +141,7 @@ namespace Program.Tests
             Assert.Equal(s_strSelected, dw.Describe("t_outersection.filename"));
             Assert.Equal(s_strNotSelected, dw.Describe("t_currentprovince.filename"));
             Assert.Equal("9", dw.Describe("t_day.text"));
+            Assert.Equal("2024年01月05日", dw.Describe("t_examinedate.text"));
             Assert.Equal("!", dw.Describe("t_age.text"));
         }
 
@@ -206,6 +209,9 @@ namespace Program.Tests
             }
             for (int m = 1; m <= 5; m++)
                 clsCtl_ReportInitialization.m_mthDelBitmap(m);
+            // A card without its patient and record date opens an empty print screen.
+            using (frmPrintSelected frm = new frmPrintSelected(null, true, 110302, 1))
+                Assert.Null(frm._m_objRecord);
         }
 
         [Fact]
@@ -214,9 +220,13 @@ namespace Program.Tests
             DataWindowControl dw = new DataWindowControl();
             clsCtl_ReportInitialization.m_mthReportInitial(ref dw, new clsVirusHepatitisResearch_VO
             {
-                m_strCASECODE_CHR = "R01", m_strPATIENTNAME_VCHR = "孙七", m_strPatientSex_VCHR = "男", m_strPatientNation_VCHR = "汉族"
+                m_strCASECODE_CHR = "R01", m_strPATIENTNAME_VCHR = "孙七", m_strPatientSex_VCHR = "男", m_strPatientWorkType_VCHR = "其它"
             });
             Assert.Equal("p_cs_singlevirushepatitis", dw.DataWindowObject);
+            // No nation stored; 其它 is the ninth occupation.
+            DataRow dr = ((DataTable)typeof(DataWindowControl).GetField("m_dtbRows", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dw)).Rows[0];
+            Assert.Equal("⑨", dr["patientworktype"]);
+            Assert.Equal(DBNull.Value, dr["t_17"]);
         }
     }
 }

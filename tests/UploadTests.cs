@@ -87,6 +87,7 @@ namespace Program.Tests
             ReportCardTests.m_mthAnswering(() => ((Button)frm.Controls.Find("btnUpload", true).Single()).PerformClick());
             Assert.Equal("1", Db.Query("SELECT upload_int FROM inf_record WHERE seqid_int = @p0", seqId).Rows[0][0]);
             Assert.Contains("\"name\":\"上传测试\"", File.ReadAllText(m_strOutFile));
+            Assert.DoesNotContain("上传测试", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ErrorLog.txt")));
         }
 
         [Fact]

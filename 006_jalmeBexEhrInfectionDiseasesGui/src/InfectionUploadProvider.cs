@@ -68,7 +68,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             finally
             {
                 // 记录log
-                new jalmeBex.Pub.Utility.clsLogText().LogError($"传染病上报({InfetionParameters.Url})：{Environment.NewLine}入参：{Environment.NewLine}{sourceData}{Environment.NewLine}返回：{Environment.NewLine}{sourceData2}");
+                new jalmeBex.Pub.Utility.clsLogText().LogError($"传染病上报({InfetionParameters.Url})：{Environment.NewLine}入参：{Environment.NewLine}{item.Postdata}{Environment.NewLine}返回：{Environment.NewLine}{sourceData2}");
             }
         }
 
@@ -106,7 +106,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             finally
             {
                 // 记录log
-                new jalmeBex.Pub.Utility.clsLogText().LogError($"传染病上报({InfetionParameters.Url})：{Environment.NewLine}入参：{Environment.NewLine}{sourceData}{Environment.NewLine}返回：{Environment.NewLine}{sourceData2}");
+                new jalmeBex.Pub.Utility.clsLogText().LogError($"传染病上报({InfetionParameters.Url})：{Environment.NewLine}入参：{Environment.NewLine}{item.Postdata}{Environment.NewLine}返回：{Environment.NewLine}{sourceData2}");
             }
         }
     }

@@ -529,7 +529,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             }
             //发病时间与检出时间
             p_dwView.Modify("t_illdate.text = '" + p_objVO.m_strILLDATE_DAT.ToString("yyyy年MM月dd日") + "'");
-            p_dwView.Modify("t_examinedate.text = '" + p_objVO.m_strILLDATE_DAT.ToString("yyyy年MM月dd日") + "'");
+            p_dwView.Modify("t_examinedate.text = '" + p_objVO.m_strEXAMINEDATE_DAT.ToString("yyyy年MM月dd日") + "'");
             //检测方法
             switch (p_objVO.m_strMAINEXAMINEBY)
             {
@@ -1517,8 +1517,8 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     break;
                 default:
                     dtrSinglRow["patientnation"] = "⑧";
-                    // A nation not listed prints ⑧, with the nation's own name, trimmed, in t_17.
-                    dtrSinglRow["t_17"] = objVO.m_strPatientNation_VCHR.Trim();
+                    // A nation not listed, null included, prints ⑧, with the nation's own name, trimmed, in t_17.
+                    dtrSinglRow["t_17"] = objVO.m_strPatientNation_VCHR?.Trim();
                     break;
            }
 
@@ -1560,7 +1560,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     dtrSinglRow["patientworktype"] = "⑧";
                     break;
                 case "其它":
-                    dtrSinglRow["patientworktype"] = "⑧";
+                    dtrSinglRow["patientworktype"] = "⑨";
                     break;
 
             }
@@ -2310,14 +2310,20 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // Drawing starts 5 pixels in from the top-left corner. The point is passed by
             // reference to clsCommon.m_mthDrawPrintBitmap.
             Point pntCtlBmpLoc = new Point(5, 5);
+            Font fntText = new Font("宋体", 10);
             // Every caller in this class passes as p_intLevel the number of entries in
             // p_intConditionArr. The bitmap width is also passed, as the drawing limit.
             clsCommon.m_mthDrawPrintBitmap(gpsBitmap, ref pntCtlBmpLoc, imgSelectedBox,
                 imgNotSelectedBox, p_intDictKind, p_dtbDict, p_intLevel, p_intConditionArr,
-                new Font("宋体", 10), new Size(2, 3), false,bmpTemp.Width);
+                fntText, new Size(2, 3), false,bmpTemp.Width);
 
             //保存Bitmap对象          
             bmpTemp.Save(m_strTempBitmap + p_intNum.ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+            fntText.Dispose();
+            imgSelectedBox.Dispose();
+            imgNotSelectedBox.Dispose();
+            gpsBitmap.Dispose();
+            bmpTemp.Dispose();
         } 
 
         /// <summary>

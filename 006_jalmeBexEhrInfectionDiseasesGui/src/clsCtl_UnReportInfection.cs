@@ -188,7 +188,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             {
                 lngInAliasFlg = 0;
                 // There is no diagnosis to match against, so every alias is listed.
-                for (int i = 0; i < p_objInfectionAlias.Length; i++)
+                for (int i = 0; p_objInfectionAlias != null && i < p_objInfectionAlias.Length; i++)
                 {
                     if (p_objInfectionAlias[i].m_lngInfectionID == lngInAliasFlg) //如果重复不换行书写
                         sb.Append(@"\").Append("【" + p_objInfectionAlias[i].m_strInfectionAlias + "】");

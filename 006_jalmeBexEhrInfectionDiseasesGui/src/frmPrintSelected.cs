@@ -62,6 +62,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             if (p_objVO == null || string.IsNullOrEmpty(p_objVO.m_strPatientID_chr) || string.IsNullOrEmpty(p_objVO.m_strRecordDate_dat))
             {
                 _m_objRecord = null;
+                return;
             }
 
             // Set before retrieval because the print type is passed into the record lookup.

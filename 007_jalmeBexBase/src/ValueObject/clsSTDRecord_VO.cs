@@ -23,6 +23,7 @@ namespace jalmeBex.Ehr.ValueObject
         public string m_strCULTURETYPE;
         public string m_strSICKCOMEFROM;
         public DateTime m_strILLDATE_DAT;  // DateTime despite the prefix
+        public DateTime m_strEXAMINEDATE_DAT;  // DateTime despite the prefix
         public string m_strMAINEXAMINEBY;
         public string m_strVIRUSTYPE;
         public string m_strREPORTORG_VCHR;
