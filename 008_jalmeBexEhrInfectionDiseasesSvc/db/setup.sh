@@ -9,6 +9,8 @@ DB=his; ROLE=his; PASS=his
 if [ "$(id -u)" = 0 ]; then PSQL="runuser -u postgres -- psql"; else PSQL="psql"; fi
 
 if ! pg_lsclusters -h 15 main 2>/dev/null | grep -q online; then
+    # 集群未运行时残留的套接字锁文件（如机器快照恢复后）会挡住启动
+    rm -f /var/run/postgresql/.s.PGSQL.5432.lock
     pg_ctlcluster 15 main start
 fi
 for i in $(seq 1 30); do pg_isready -q -h 127.0.0.1 -p 5432 && break; sleep 1; done
