@@ -19,30 +19,29 @@ namespace BARCODEXLib
         /// </summary>
         public int m_dwCookie;
         /// <summary>
-        /// a, b, c and d are Button, Shift, x and y, in the order the event interface declares
-        /// them. The mouse methods forward them unchanged.
+        /// The mouse methods forward their arguments unchanged.
         /// </summary>
-        public void MouseDown(short a, short b, int c, int d)
+        public void MouseDown(short button, short shift, int x, int y)
         {
             if (this.m_MouseDownDelegate != null)
             {
-                this.m_MouseDownDelegate(a, b, c, d);
+                this.m_MouseDownDelegate(button, shift, x, y);
             }
         }
 
-        public void MouseMove(short a, short b, int c, int d)
+        public void MouseMove(short button, short shift, int x, int y)
         {
             if (this.m_MouseMoveDelegate != null)
             {
-                this.m_MouseMoveDelegate(a, b, c, d);
+                this.m_MouseMoveDelegate(button, shift, x, y);
             }
         }
 
-        public void MouseUp(short a, short b, int c, int d)
+        public void MouseUp(short button, short shift, int x, int y)
         {
             if (this.m_MouseUpDelegate != null)
             {
-                this.m_MouseUpDelegate(a, b, c, d);
+                this.m_MouseUpDelegate(button, shift, x, y);
             }
         }
 
@@ -97,11 +96,10 @@ namespace BARCODEXLib
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint retval = null;
-            Guid g;
-            g = new Guid(new byte[] { 0x46, 0x54, 0x51, 0x8e, 0xdf, 0x86, 0xd3, 0x11, 0xa6, 0x30, 0x44, 0x45, 0x53, 0x54, 0x0, 0x1 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out retval);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)retval;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
+            Guid guid = new Guid(new byte[] { 0x46, 0x54, 0x51, 0x8e, 0xdf, 0x86, 0xd3, 0x11, 0xa6, 0x30, 0x44, 0x45, 0x53, 0x54, 0x0, 0x1 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -713,8 +713,7 @@ namespace VBoxLib
 		[DispId(136)]
 		[PreserveSig]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		public virtual extern ulong ExportPrintTemplateAddressPRINEMEX(int film_width, int film_height);
-		[DispId(136)][PreserveSig][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] public virtual extern ulong ExportPrintTemplateAddressSZU(int film_width, int film_height);
+		public virtual extern ulong ExportPrintTemplateAddressSZU(int film_width, int film_height);
 
 		[PreserveSig]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

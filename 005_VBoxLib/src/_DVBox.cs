@@ -5,9 +5,7 @@ using System.Runtime.InteropServices;
 namespace VBoxLib
 {
     /// <summary>
-    /// Dispatch-only interface to the viewer control. InterfaceType 2 is
-    /// ComInterfaceType.InterfaceIsIDispatch, and TypeLibType 4096 is
-    /// TypeLibTypeFlags.FDispatchable. Every call therefore goes through IDispatch::Invoke and is
+    /// Dispatch-only interface to the viewer control. Every call goes through IDispatch::Invoke and is
     /// matched by its DispId, not by its position in this file. Members can be reordered or renamed
     /// on the managed side without effect. Each DispId must equal the one in the control's type
     /// library, or the call fails. A wrong DispId reaches a different method when that number
@@ -17,8 +15,8 @@ namespace VBoxLib
     /// </summary>
     [ComImport]
     [Guid("B350289F-6317-414E-BF0B-78BB3EF305B3")]
-    [TypeLibType(4096)]
-    [InterfaceType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DVBox
     {
         /// <summary>
