@@ -79,8 +79,8 @@ namespace jalmeBex.CommunitySystem
             // Single quotes in the alias are doubled so the DataTable filter expression stays
             // valid. For example, O'Neil becomes 'O''Neil'. The check matches alias and type for
             // any infection, so it is stricter than the primary key.
-            DataRow[] dtBypassRows = m_dtInfecAlias.Select("aliasname = '" + strAlias + "' and diseasetype = '" + m_strAliasType + "'");
-            if (dtBypassRows != null && dtBypassRows.Length > 0)
+            DataRow[] drSameAliasRows = m_dtInfecAlias.Select("aliasname = '" + strAlias + "' and diseasetype = '" + m_strAliasType + "'");
+            if (drSameAliasRows != null && drSameAliasRows.Length > 0)
             {
                 MessageBox.Show("已存在相同的别名！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -327,8 +327,7 @@ namespace jalmeBex.CommunitySystem
             // each child's dictkind_chr is its parent's dictseqid_chr.
             m_objDomain = new clsDcl_CommunityDict();
             DataTable dtResult = new DataTable();
-            long r = 0;
-            r = this.m_objDomain.m_lngGetCommunityDictNodes(out dtResult);
+            this.m_objDomain.m_lngGetCommunityDictNodes(out dtResult);
 
             if (dtResult != null && dtResult.Rows.Count > 0)
             {
@@ -403,16 +402,15 @@ namespace jalmeBex.CommunitySystem
         {
             m_objDomain = new clsDcl_CommunityDict();
             DataTable dtResult = new DataTable();
-            long r = 0;
             // The whole node table is fetched again on every call.
-            r = this.m_objDomain.m_lngGetCommunityDictNodes(out dtResult);
+            this.m_objDomain.m_lngGetCommunityDictNodes(out dtResult);
             if (dtResult != null && dtResult.Rows.Count > 0)
             {
                 // Takes the first row with the given id. The id is expected to exist in the
                 // fetched table.
                 DataRow[] drThisRow = dtResult.Select("dictseqid_chr=" + NodeID.ToString());
-                m_objFrmViewer.txtDictDefineCode.Text = drThisRow[0]["dictdefinecode_vchr"].ToString().ToString();
-                m_objFrmViewer.txtDictName.Text = drThisRow[0]["dictname_vchr"].ToString().ToString();
+                m_objFrmViewer.txtDictDefineCode.Text = drThisRow[0]["dictdefinecode_vchr"].ToString();
+                m_objFrmViewer.txtDictName.Text = drThisRow[0]["dictname_vchr"].ToString();
                 m_objFrmViewer.txtJXCode.Text = drThisRow[0]["jxcode_chr"].ToString();
                 m_objFrmViewer.txtPYCode.Text = drThisRow[0]["pycode_chr"].ToString();
                 m_objFrmViewer.txtWBCode.Text = drThisRow[0]["wbcode_chr"].ToString();
@@ -443,7 +441,7 @@ namespace jalmeBex.CommunitySystem
                 p_arrRecord = new clsInfectionAlias_VO[dtChanges.Rows.Count];
                 for (int i = 0; i < dtChanges.Rows.Count; i++)
                 {
-                    dr = (DataRow)dtChanges.Rows[i];
+                    dr = dtChanges.Rows[i];
                     p_objRecord = new clsInfectionAlias_VO();
                     // Deleted rows expose only their original values, so the Original version is
                     // read.
@@ -474,7 +472,7 @@ namespace jalmeBex.CommunitySystem
 
                 for (int i = 0; i < dtChanges.Rows.Count; i++)
                 {
-                    dr = (DataRow)dtChanges.Rows[i];
+                    dr = dtChanges.Rows[i];
                     p_objRecord = new clsInfectionAlias_VO();
                     p_objRecord.m_lngInfectionID = Convert.ToInt64(dr["infectionid"]);
                     p_objRecord.m_strInfectionAlias = dr["aliasname"].ToString();
@@ -521,8 +519,7 @@ namespace jalmeBex.CommunitySystem
                 }
                 else
                 {
-                    int sed = objInf.m_intCommunityDictSeq;
-                    lngRes = m_objDomain.m_lngAlterDictCode(p_strDictCode, sed);
+                    lngRes = m_objDomain.m_lngAlterDictCode(p_strDictCode, objInf.m_intCommunityDictSeq);
                     if (lngRes <= 0)
                     {
                         MessageBox.Show("修正社区字典代号失败！", "信息提示"

@@ -97,9 +97,9 @@ namespace jalmeBex.CommunitySystem
         internal long m_lngGetInfectionAlias(out DataTable p_dtResult)
         {
             // The alias calls go to the infection record service, not the dictionary service.
-            Inf_clsInfectionRecordServ ofbj = jalmeBex.Base.ObjectGenerator.
+            Inf_clsInfectionRecordServ objSvc = jalmeBex.Base.ObjectGenerator.
                 clsServiceProxyFactory.Create<Inf_clsInfectionRecordServ>();
-            return ofbj.m_lngGetInfectionAlias(objPrincipal
+            return objSvc.m_lngGetInfectionAlias(objPrincipal
                                                     , jalmeBex.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR
                                                     , out p_dtResult);
         }
@@ -111,9 +111,9 @@ namespace jalmeBex.CommunitySystem
         /// <returns></returns>
         internal long m_lngSaveInfectionAlias(clsInfectionAlias_VO[] p_objRecordArr)
         {
-            Inf_clsInfectionRecordServ ofbj = jalmeBex.Base.ObjectGenerator.
+            Inf_clsInfectionRecordServ objSvc = jalmeBex.Base.ObjectGenerator.
                 clsServiceProxyFactory.Create<Inf_clsInfectionRecordServ>();
-            return ofbj.m_lngSaveInfectionAlias(   objPrincipal
+            return objSvc.m_lngSaveInfectionAlias(   objPrincipal
                                                     , p_objRecordArr
                                                     , jalmeBex.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR);
         }
@@ -125,11 +125,11 @@ namespace jalmeBex.CommunitySystem
         /// <returns></returns>
         internal long m_lngDelInfectionAlias(clsInfectionAlias_VO[] p_objRecordArr)
         {
-            Inf_clsInfectionRecordServ ofbj = jalmeBex.Base.ObjectGenerator.
+            Inf_clsInfectionRecordServ objSvc = jalmeBex.Base.ObjectGenerator.
                 clsServiceProxyFactory.Create<Inf_clsInfectionRecordServ>();
             // The records carry the original infectionid, aliasname and diseasetype of the deleted
             // rows.
-            return ofbj.m_lngDelInfectionAlias(objPrincipal
+            return objSvc.m_lngDelInfectionAlias(objPrincipal
                                                    , p_objRecordArr
                                                    , jalmeBex.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR);
         }
