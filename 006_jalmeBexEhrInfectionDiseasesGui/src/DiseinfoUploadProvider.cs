@@ -33,8 +33,8 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 sourceData = httpClient.GetHtml(item).Html;
                 try
                 {
-                    DiseinfoUploadResponse diseinfoUploadResponse1 = JsonConvert.DeserializeObject<DiseinfoUploadResponse>(sourceData);
-                    if (diseinfoUploadResponse1 == null)
+                    DiseinfoUploadResponse parsedResponse = JsonConvert.DeserializeObject<DiseinfoUploadResponse>(sourceData);
+                    if (parsedResponse == null)
                     {
                         diseinfoUploadResponse = new DiseinfoUploadResponse();
                         diseinfoUploadResponse.success = false;
@@ -42,7 +42,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     }
                     else
                     {
-                        diseinfoUploadResponse = diseinfoUploadResponse1;
+                        diseinfoUploadResponse = parsedResponse;
                     }
                 }
                 catch

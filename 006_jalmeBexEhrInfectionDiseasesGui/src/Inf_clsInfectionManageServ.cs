@@ -47,7 +47,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             out Int64[] p_lngSeqIdArr);
 
         long m_lngDelInsertInfectionICDCode(
-            IPrincipal p_obPrincipal,
+            IPrincipal p_objPrincipal,
             Int64[] p_lngSeqIdArr,
             String p_strHospitalId);
 
@@ -199,7 +199,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// </summary>
         long m_lngGetDoubtRecord(
             IPrincipal p_objPrincipal,
-            string p_strsSeqId,
+            string p_strSeqId,
             String p_strHospitalId,
             out clsInfectionRecord_VO p_objRecord);
 
@@ -231,13 +231,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 
         long m_lngSelectInfecConfig(
             System.Security.Principal.IPrincipal p_objPrincipal,
-            int p_strID,
+            int p_intID,
            String p_strHospitalId,
             out clsInfectionConfig_VO[] p_objResult);
 
         long m_lngDeleteListConfig(
-           System.Security.Principal.IPrincipal p_objPri,
-           clsInfectionConfig_VO[] p_ArrlyVo,
+           System.Security.Principal.IPrincipal p_objPrincipal,
+           clsInfectionConfig_VO[] p_objRecordArr,
            String p_strHospitalId);
 
         /// <summary>

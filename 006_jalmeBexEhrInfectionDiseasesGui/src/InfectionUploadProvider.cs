@@ -27,7 +27,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         public InfectionUploadResponse Execute(InfectionUpload_Vo infectionVo)
         {
             string sourceData = string.Empty;
-            string sourceData2 = string.Empty;
+            string responseData = string.Empty;
             try
             {
                 InfectionUploadResponse infectionUploadResponse = null;
@@ -35,26 +35,26 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 var sec = new a<string>(Sm4Util.Sm4Encrypt(sourceData, InfetionParameters.secretKey));
                 item.Postdata = JsonConvert.SerializeObject(sec);
                 new jalmeBex.Pub.Utility.clsLogText().LogError($"加密：{Environment.NewLine}{item.Postdata}");
-                sourceData2 = httpClient.GetHtml(item).Html;
+                responseData = httpClient.GetHtml(item).Html;
                 try
                 {
-                    InfectionUploadResponse infectionUploadResponse1 = JsonConvert.DeserializeObject<InfectionUploadResponse>(sourceData2);
-                    if (infectionUploadResponse1 == null)
+                    InfectionUploadResponse parsedResponse = JsonConvert.DeserializeObject<InfectionUploadResponse>(responseData);
+                    if (parsedResponse == null)
                     {
                         infectionUploadResponse = new InfectionUploadResponse();
                         infectionUploadResponse.success = false;
-                        infectionUploadResponse.msg = sourceData2;
+                        infectionUploadResponse.msg = responseData;
                     }
                     else
                     {
-                        infectionUploadResponse = infectionUploadResponse1;
+                        infectionUploadResponse = parsedResponse;
                     }
                 }
                 catch
                 {
                     infectionUploadResponse = new InfectionUploadResponse();
                     infectionUploadResponse.success = false;
-                    infectionUploadResponse.msg = sourceData2;
+                    infectionUploadResponse.msg = responseData;
                 }
 
                 return infectionUploadResponse;
@@ -68,32 +68,31 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             finally
             {
                 // 记录log
-                new jalmeBex.Pub.Utility.clsLogText().LogError($"传染病上报({InfetionParameters.Url})：{Environment.NewLine}入参：{Environment.NewLine}{item.Postdata}{Environment.NewLine}返回：{Environment.NewLine}{sourceData2}");
+                new jalmeBex.Pub.Utility.clsLogText().LogError($"传染病上报({InfetionParameters.Url})：{Environment.NewLine}入参：{Environment.NewLine}{item.Postdata}{Environment.NewLine}返回：{Environment.NewLine}{responseData}");
             }
         }
 
 
         public InfectionUploadResponse Execute(string json)
         {
-            string sourceData = json;
-            string sourceData2 = string.Empty;
+            string responseData = string.Empty;
             try
             {
                 InfectionUploadResponse infectionUploadResponse = null;
-                var sec = new a<string>(Sm4Util.Sm4Encrypt(sourceData, InfetionParameters.secretKey));
+                var sec = new a<string>(Sm4Util.Sm4Encrypt(json, InfetionParameters.secretKey));
                 item.Postdata = JsonConvert.SerializeObject(sec);
                 new jalmeBex.Pub.Utility.clsLogText().LogError($"加密：{Environment.NewLine}{item.Postdata}");
-                sourceData2 = httpClient.GetHtml(item).Html;
-                InfectionUploadResponse infectionUploadResponse1 = JsonConvert.DeserializeObject<InfectionUploadResponse>(sourceData2);
-                if (infectionUploadResponse1 == null)
+                responseData = httpClient.GetHtml(item).Html;
+                InfectionUploadResponse parsedResponse = JsonConvert.DeserializeObject<InfectionUploadResponse>(responseData);
+                if (parsedResponse == null)
                 {
                     infectionUploadResponse = new InfectionUploadResponse();
                     infectionUploadResponse.success = false;
-                    infectionUploadResponse.msg = sourceData2;
+                    infectionUploadResponse.msg = responseData;
                 }
                 else
                 {
-                    infectionUploadResponse = infectionUploadResponse1;
+                    infectionUploadResponse = parsedResponse;
                 }
                 return infectionUploadResponse;
             }
@@ -106,7 +105,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             finally
             {
                 // 记录log
-                new jalmeBex.Pub.Utility.clsLogText().LogError($"传染病上报({InfetionParameters.Url})：{Environment.NewLine}入参：{Environment.NewLine}{item.Postdata}{Environment.NewLine}返回：{Environment.NewLine}{sourceData2}");
+                new jalmeBex.Pub.Utility.clsLogText().LogError($"传染病上报({InfetionParameters.Url})：{Environment.NewLine}入参：{Environment.NewLine}{item.Postdata}{Environment.NewLine}返回：{Environment.NewLine}{responseData}");
             }
         }
     }

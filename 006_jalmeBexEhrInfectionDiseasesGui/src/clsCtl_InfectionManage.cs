@@ -109,7 +109,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 string strFormat = "yyyy-MM-dd";
                 for (int i = 0; i < intCount; i++)
                 {
-                    objVO = (clsInfectionRecord_VO)p_objList[i];
+                    objVO = p_objList[i];
                     dtmTemp = string.IsNullOrEmpty(objVO.m_strRecordDate_dat) ? DateTime.MinValue : Convert.ToDateTime(objVO.m_strRecordDate_dat);
                     // Column order must match the ListView's columns. Illness and examination
                     // dates are formatted as yyyy-MM-dd, while the record date is shown as stored.

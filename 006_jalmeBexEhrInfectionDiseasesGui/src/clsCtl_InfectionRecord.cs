@@ -94,10 +94,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             return m_strDictKind;
         }
 
-        internal string m_strReturnDictValue(string m_strDictName)
+        internal string m_strReturnDictValue(string p_strDictName)
         {
             string m_strDictSeqId = "";
-            if (string.IsNullOrEmpty(m_strDictName))
+            if (string.IsNullOrEmpty(p_strDictName))
                 return m_strDictSeqId;
             if (m_dtDictSet != null)
             {
@@ -105,7 +105,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 {
                     // Quotes are doubled so a name containing an apostrophe still forms a valid
                     // filter.
-                    DataRow[] rows = m_dtDictSet.Select("dictname_vchr = '" + m_strDictName.Replace("'", "''") + "'");
+                    DataRow[] rows = m_dtDictSet.Select("dictname_vchr = '" + p_strDictName.Replace("'", "''") + "'");
                     if (rows != null && rows.Length == 1)
                     {
                         m_strDictSeqId = rows[0]["dictseqid_chr"].ToString();
@@ -127,7 +127,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             {
                 if (m_dtEmployee.Rows.Count > 0)
                 {
-                    DataRow[] rows = m_dtEmployee.Select("empid_chr = '" + p_strDoctorId.ToString().Replace("'", "''") + "'");
+                    DataRow[] rows = m_dtEmployee.Select("empid_chr = '" + p_strDoctorId.Replace("'", "''") + "'");
                     if (rows != null && rows.Length == 1)
                         m_strDoctorName = rows[0]["lastname_vchr"].ToString();
                 }
@@ -241,11 +241,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         internal bool m_mthProcessPropmtDialog(int p_intOpType)
         {
             bool m_blnRes = false;
-            int m_intReportStatus = _m_objRecord.m_intReportType_int;
+            int m_intReportType = _m_objRecord.m_intReportType_int;
             DateTime m_dtmFirstRecordDate = DateTime.MinValue;
             // Report type 2 needs the date of the patient's first record for this disease. The
             // node id wins over the content id when it is non-zero.
-            if (m_intReportStatus == 2)
+            if (m_intReportType == 2)
             {
                 int m_intInfectionId = _m_objRecord.m_intInfectioncontent_int;
                 if (_m_objRecord.m_intInfectionNode_int != 0)
@@ -266,13 +266,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             
             string m_strConfigId = clsGlobalParameterSettingTool.s_strGetSysParameterValue("8005", clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR);
             clsInfectionConfig_VO[] m_objPopform = null;
-            bool m_blnIndex = true;
+            bool m_blnAllConfirmed = true;
             long m_lngRes = 0;
             int m_intIndex = 0;
             // Shortcut: the parameter is not "0", ill type is 2, the 15th birthday has passed and
             // the disease id matches. No forms are shown, m_blnRes is already true, and the commit
             // steps below still run.
-            if (m_strConfigId != "0" && _m_objRecord.m_intIllType2_int == 2 && _m_objRecord.m_dtmBirthday_dat.AddYears(15) < DateTime.Now && m_intInfectionID.ToString() == m_strConfigId)
+            if (m_strConfigId != "0" && _m_objRecord.m_intIllType2_int == (int)IllType02.CaseType_02 && _m_objRecord.m_dtmBirthday_dat.AddYears(15) < DateTime.Now && m_intInfectionID.ToString() == m_strConfigId)
             {
                 m_blnRes = true;
             }
@@ -294,11 +294,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                         // argument list null.
                         if (p_intOpType == 2)
                         {
-                            if (m_intReportStatus == 1)
+                            if (m_intReportType == 1)
                             {
                                 m_objParamsWindow = new object[] { _m_objRecord };
                             }
-                            else if (m_intReportStatus == 2)
+                            else if (m_intReportType == 2)
                             {
                                 m_objParams[2] = 2;
                                 m_objParams[3] = true;
@@ -316,7 +316,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                         
                         object m_objForm = null;
                         
-                        for (m_intIndex = 0; m_blnIndex && m_intIndex < m_objPopform.Length; m_intIndex++)
+                        for (m_intIndex = 0; m_blnAllConfirmed && m_intIndex < m_objPopform.Length; m_intIndex++)
                         {                           
                             // Once the card is committed, every form gets the plain op type with
                             // the flag false, overriding the branches above.
@@ -350,11 +350,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                                 // the loop and skips the commit.
                                 if (m_objWindow.ShowDialog() != DialogResult.Yes)
                                 {
-                                    m_blnIndex = false;                                                                        
+                                    m_blnAllConfirmed = false;                                                                        
                                 }
                                 else
                                 {
-                                    if (p_intOpType == 2 && m_intReportStatus == 1)
+                                    if (p_intOpType == 2 && m_intReportType == 1)
                                     {
                                         PropertyInfo property = null;
                                         property = m_objWindow.GetType().GetProperty("m_ObjRecord");
@@ -383,7 +383,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             }
             // On cancel, the saved supplementary rows for this patient and record date are
             // deleted, but only when more than one form is configured.
-            if (!m_blnIndex)
+            if (!m_blnAllConfirmed)
             {
                 if ((m_objPopform != null) && (m_objPopform.Length > 1))
                     m_lngRes = m_objDomain.m_lngDelAdditionRecords(m_objPopform, _m_objRecord.m_strPatientID_chr, _m_objRecord.m_strRecordDate_dat, 1);//根据patientId和recorddate进行删除

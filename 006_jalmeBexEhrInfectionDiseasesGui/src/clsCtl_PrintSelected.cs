@@ -63,11 +63,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             m_lstConfig.Add(m_objConfigVo);
             if (m_objViewer._m_blnIsAnnexPrinted)
             {
-                clsInfectionConfig_VO[] m_objAnntex = null;
-                if (m_objDomain.m_lngGetInfectionConfig(p_intInfectionId, out m_objAnntex) > 0)
+                clsInfectionConfig_VO[] m_objAnnexArr = null;
+                if (m_objDomain.m_lngGetInfectionConfig(p_intInfectionId, out m_objAnnexArr) > 0)
                 {
-                    if (m_objAnntex != null && m_objAnntex.Length > 0)
-                        m_lstConfig.AddRange(m_objAnntex);
+                    if (m_objAnnexArr != null && m_objAnnexArr.Length > 0)
+                        m_lstConfig.AddRange(m_objAnnexArr);
                 }
             }            
             m_mthShowToListView(m_lstConfig, m_objViewer.m_lsvSelected);

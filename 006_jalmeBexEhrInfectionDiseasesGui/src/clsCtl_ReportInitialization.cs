@@ -108,18 +108,18 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     + "'");
 
                 int intAge;
-                int intNum;
-                m_mthBirthday2Age(objVO.m_dtmBirthday_dat, out intAge, out intNum);
+                int intAgeUnit;
+                m_mthBirthday2Age(objVO.m_dtmBirthday_dat, out intAge, out intAgeUnit);
                 // An age of 0, for example a birth earlier the same day, prints neither the age
                 // nor a unit box.
                 if (intAge != 0)
                 {                 
                     p_dwView.Modify("t_age.text = '" + intAge.ToString() + "'");
-                    if (intNum == 1)
+                    if (intAgeUnit == 1)
                         p_dwView.Modify("t_year.filename = '" + m_strSelectedBox + "'");
-                    else if (intNum == 2)
+                    else if (intAgeUnit == 2)
                         p_dwView.Modify("t_month.filename = '" + m_strSelectedBox + "'");
-                    else if (intNum == 3)
+                    else if (intAgeUnit == 3)
                         p_dwView.Modify("t_day.filename = '" + m_strSelectedBox + "'");
                 }
             }
@@ -164,10 +164,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             #region 病人职业Bitmap
             
             //职业
-            int intBitMapKind = 1;
+            int intBitmapNo = 1;
             // The career code is stored as text and must parse as an integer. int.Parse throws on
             // null or non-numeric text, and the rest of the card is then not filled.
-            int[] intCareerArr = new int[] { int.Parse(objVO.m_intPatientCareer_int) };
+            int[] intConditionArr = new int[] { int.Parse(objVO.m_intPatientCareer_int) };
             //职业Bitmap       
             //定义Bitmap大小           
             int intWidth = Convert.ToInt32(p_dwView.Describe("p_career.width"));
@@ -177,10 +177,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // Dictionary kind 135 selects the career options. The last argument, 1, names the
             // temporary file, and the Modify below must use that same number.
             m_mthDrawBitamp(new Size(intWidth, intHeight), m_strSelectedBox,
-                m_strNotSelectedBox, dtbDictSet, 135, intCareerArr.Length, intCareerArr,
-                intBitMapKind);
+                m_strNotSelectedBox, dtbDictSet, 135, intConditionArr.Length, intConditionArr,
+                intBitmapNo);
             //添加Bitmap
-            p_dwView.Modify("p_career.filename = '" + m_strTempBitmap + intBitMapKind.ToString() +
+            p_dwView.Modify("p_career.filename = '" + m_strTempBitmap + intBitmapNo.ToString() +
              ".bmp'");
 
             #endregion
@@ -218,9 +218,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 
             #region 首例、第2例、第3例、其它的Bitmap
             //首例
-            intBitMapKind = 2;
+            intBitmapNo = 2;
             // The first, third and other lists each mark only the infection content value.
-            intCareerArr = new int[] { objVO.m_intInfectioncontent_int };
+            intConditionArr = new int[] { objVO.m_intInfectioncontent_int };
             //首例Bitmap  
             intWidth = Convert.ToInt32(p_dwView.Describe("p_infectionfirst.width"));
             intHeight = Convert.ToInt32(p_dwView.Describe("p_infectionfirst.height"));
@@ -228,45 +228,45 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // numbers 2 to 4 keep each list in its own temporary file, so none overwrites another
             // before printing.
             m_mthDrawBitamp(new Size(intWidth, intHeight), m_strSelectedBox,
-                m_strNotSelectedBox, dtbDictSet, 45, intCareerArr.Length, intCareerArr,intBitMapKind);
+                m_strNotSelectedBox, dtbDictSet, 45, intConditionArr.Length, intConditionArr,intBitmapNo);
             //添加Bitmap  
             p_dwView.Modify("p_infectionfirst.filename ='" + m_strTempBitmap +
-                intBitMapKind.ToString() + ".bmp'");
+                intBitmapNo.ToString() + ".bmp'");
 
             //第2例
-            intBitMapKind = 3;
+            intBitmapNo = 3;
             // The second list passes two conditions, node and content, so the level argument
             // becomes 2.
-            intCareerArr = new int[] { objVO.m_intInfectionNode_int,objVO.m_intInfectioncontent_int};
+            intConditionArr = new int[] { objVO.m_intInfectionNode_int,objVO.m_intInfectioncontent_int};
             //第2例Bitmap                       
             intWidth = Convert.ToInt32(p_dwView.Describe("p_infectionsecond.width"));
             intHeight = Convert.ToInt32(p_dwView.Describe("p_infectionsecond.height"));
             m_mthDrawBitamp(new Size(intWidth, intHeight), m_strSelectedBox,
-                m_strNotSelectedBox, dtbDictSet, 46, intCareerArr.Length, intCareerArr,intBitMapKind);
+                m_strNotSelectedBox, dtbDictSet, 46, intConditionArr.Length, intConditionArr,intBitmapNo);
             //添加Bitmap  
             p_dwView.Modify("p_infectionsecond.filename ='" + m_strTempBitmap +
-                intBitMapKind.ToString() + ".bmp'");
+                intBitmapNo.ToString() + ".bmp'");
 
             //第3例
-            intBitMapKind = 4;
-            intCareerArr = new int[] { objVO.m_intInfectioncontent_int };
+            intBitmapNo = 4;
+            intConditionArr = new int[] { objVO.m_intInfectioncontent_int };
             //第3例Bitmap
             intWidth = Convert.ToInt32(p_dwView.Describe("p_infectionthird.width"));
             intHeight = Convert.ToInt32(p_dwView.Describe("p_infectionthird.height"));
             m_mthDrawBitamp(new Size(intWidth, intHeight), m_strSelectedBox,
-                m_strNotSelectedBox, dtbDictSet, 47, intCareerArr.Length, intCareerArr,
-                intBitMapKind);
+                m_strNotSelectedBox, dtbDictSet, 47, intConditionArr.Length, intConditionArr,
+                intBitmapNo);
             //添加Bitmap  
             p_dwView.Modify("p_infectionthird.filename ='" + m_strTempBitmap +
-                intBitMapKind.ToString() + ".bmp'");
+                intBitmapNo.ToString() + ".bmp'");
 
             //选中其他时
             if (objVO.m_intInfectionType_int == 48)
             {
                 // The other list is drawn only for infection type 48. For any other type,
                 // p_infectionother keeps the image the template has.
-                intBitMapKind = 5;
-                intCareerArr = new int[] { objVO.m_intInfectioncontent_int };
+                intBitmapNo = 5;
+                intConditionArr = new int[] { objVO.m_intInfectioncontent_int };
                 //Other Bitmap
                 intWidth = Convert.ToInt32(p_dwView.Describe("p_infectionother.width"));
                 intHeight = Convert.ToInt32(p_dwView.Describe("p_infectionother.height"));
@@ -275,11 +275,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 DataView dataView = new DataView(dtbDictSet, "dictseqid_chr = " + objVO.m_intInfectioncontent_int.ToString(),
                     null, DataViewRowState.CurrentRows);
                 m_mthDrawBitamp(new Size(intWidth, intHeight), m_strSelectedBox,
-                    m_strNotSelectedBox, dataView.ToTable(), 48, intCareerArr.Length, intCareerArr,
-                    intBitMapKind);
+                    m_strNotSelectedBox, dataView.ToTable(), 48, intConditionArr.Length, intConditionArr,
+                    intBitmapNo);
                 //添加Bitmap
                 p_dwView.Modify("p_infectionother.filename ='" + m_strTempBitmap +
-                    intBitMapKind.ToString() + ".bmp'");
+                    intBitmapNo.ToString() + ".bmp'");
             }
 
             #endregion
@@ -939,27 +939,27 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 
             p_dwView.Modify("t_linkname.text = '" + p_objVO.m_strRELATIONNAME_VCHR + "'");
 
-            int intObj = 0;
+            int intSexOption = 0;
             // Sex text maps to option numbers 1, 2 and 9. Anything else becomes 0, which prints
             // blank.
             switch (p_objVO.m_strPATIENTSEX)
             {
                 case "男":
-                    intObj = 1;
+                    intSexOption = 1;
                     break;
                 case "女":
-                    intObj = 2;
+                    intSexOption = 2;
                     break;
                 case "不详":
-                    intObj = 9;
+                    intSexOption = 9;
                     break;
                 default:
-                    intObj = 0;
+                    intSexOption = 0;
                     break;
 
             }
             // Type 29 lets 9 pass through, so an unknown sex prints "9".
-            p_dwView.Modify("t_sex.text = '" + m_strGetExistNum(intObj,29) + "'");
+            p_dwView.Modify("t_sex.text = '" + m_strGetExistNum(intSexOption,29) + "'");
 
             p_dwView.Modify("t_liveaddress.text = '" + p_objVO.m_strADDRESSIN_VCHR + "'");
 
@@ -1008,29 +1008,29 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 
             p_dwView.Modify("t_isinoculability.text = '" + m_strGetExistNum(p_objVO.m_intISINOCULABILITY_INT,29) + "'");
 
-            int intObj1 = 0;
+            int intImmunityFromOption = 0;
             // The "other" source maps to 9. Type 39 accepts 9, so it prints "9". Unmatched text
             // becomes 0 and prints blank.
             switch (p_objVO.m_strIMMUNITYFROM_VCHR)
             {
                 case "接种证":
-                    intObj1  = 1;
+                    intImmunityFromOption  = 1;
                     break;
                 case "接种卡":
-                    intObj1 = 2;
+                    intImmunityFromOption = 2;
                     break;
                 case "家长回忆":
-                    intObj1 = 3;
+                    intImmunityFromOption = 3;
                     break;
                 case "其他":
-                    intObj1 = 9;
+                    intImmunityFromOption = 9;
                     break;
                 default:
-                    intObj1 = 0;
+                    intImmunityFromOption = 0;
                     break;
                   
             }
-            p_dwView.Modify("t_immunityfrom.text = '" + m_strGetExistNum(intObj1,39) + "'");
+            p_dwView.Modify("t_immunityfrom.text = '" + m_strGetExistNum(intImmunityFromOption,39) + "'");
 
             // Under type 39, a stored dose count of 4 prints "9".
             p_dwView.Modify("t_inoculatecount.text = '" + m_strGetExistNum(p_objVO.m_intINOCULATECOUNT_INT,39) + "'");
@@ -2180,7 +2180,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         {
             // Returns the value as text only when it is one of the options allowed by p_intType;
             // otherwise it returns the empty string.
-            string strRetArr = string.Empty;
+            string strRet = string.Empty;
             int[] intValueArr = null;
             // The type code names the set of printable options. 2 means {1,2}, 3 means {1,2,3} and
             // 4 means {1,2,3,4}. A trailing 9 (29, 39, 49) means the last option is printed as 9
@@ -2236,11 +2236,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     // sets the result.
                     if(p_intValue == intValue)
                     {
-                        strRetArr =  p_intValue.ToString();
+                        strRet =  p_intValue.ToString();
                     }
                 }
             }
-            return strRetArr ;
+            return strRet ;
         }
 
         public static string m_strConvertDateTimeToString(DateTime p_dtTime,string p_strFormat)
@@ -2283,13 +2283,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 
         /// <summary>
         /// Draws one dictionary-driven option list as a picture and saves it as
-        /// TempBitmap{p_intNum}.bmp in the temporary folder. The caller then points a picture control at that same path,
-        /// so p_intNum must match the number used in the caller's Modify. The file is overwritten
+        /// TempBitmap{p_intBitmapNo}.bmp in the temporary folder. The caller then points a picture control at that same path,
+        /// so p_intBitmapNo must match the number used in the caller's Modify. The file is overwritten
         /// on every call.
         /// </summary>
         public static void m_mthDrawBitamp(Size p_szBmpSize, string p_strSelectedBox,
             string p_strNotSelectedBox, DataTable p_dtbDict,int p_intDictKind,int p_intLevel,
-            int[] p_intConditionArr, int p_intNum)
+            int[] p_intConditionArr, int p_intBitmapNo)
         {
             //初始化Bitmap
             Image bmpTemp = new Bitmap(p_szBmpSize.Width, p_szBmpSize.Height);
@@ -2318,7 +2318,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 fntText, new Size(2, 3), false,bmpTemp.Width);
 
             //保存Bitmap对象          
-            bmpTemp.Save(m_strTempBitmap + p_intNum.ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+            bmpTemp.Save(m_strTempBitmap + p_intBitmapNo.ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
             fntText.Dispose();
             imgSelectedBox.Dispose();
             imgNotSelectedBox.Dispose();
@@ -2329,14 +2329,14 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// <summary>
         /// 删除临时文件文件夹中的图片
         /// </summary>
-        /// <param name="p_intNum"></param>
-        internal static void m_mthDelBitmap(int p_intNum)
+        /// <param name="p_intBitmapNo"></param>
+        internal static void m_mthDelBitmap(int p_intBitmapNo)
         {
             try
             {
-                // This builds the same path as m_mthDrawBitamp, so p_intNum must be the number
+                // This builds the same path as m_mthDrawBitamp, so p_intBitmapNo must be the number
                 // used when the bitmap was drawn.
-                string strFileName = m_strTempBitmap + p_intNum.ToString() + ".bmp";
+                string strFileName = m_strTempBitmap + p_intBitmapNo.ToString() + ".bmp";
                 // File.Delete does not throw for a file that does not exist. Other failures, such
                 // as a file still in use, are shown in a message box instead of being passed to
                 // the caller.
@@ -2351,10 +2351,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// <summary>
         /// 根据出生日期计算年龄
         /// </summary>
-        /// <param name="intAge"></param>
-        /// <param name="p_intNum"></param>
+        /// <param name="p_intAge"></param>
+        /// <param name="p_intAgeUnit"></param>
         private static void m_mthBirthday2Age(DateTime p_dtmBirthday,
-            out int p_intAge, out int p_intNum)
+            out int p_intAge, out int p_intAgeUnit)
         {
             // Each difference is a raw subtraction of one calendar field and can be negative until
             // it is adjusted below. DateTime.Now is read separately for each field.
@@ -2362,7 +2362,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             int intMonthDiffer = DateTime.Now.Month - p_dtmBirthday.Month;
             int intDaysAgeDiffer = DateTime.Now.Day - p_dtmBirthday.Day;
             // The age is reported in the largest unit reached, built from separate year, month and
-            // day differences. p_intNum is 1 for years, 2 for months and 3 for days, matching the
+            // day differences. p_intAgeUnit is 1 for years, 2 for months and 3 for days, matching the
             // t_year, t_month and t_day boxes the caller ticks.
             if (intAgeDiffer <= 0)
             {
@@ -2372,7 +2372,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     // days. For example, born on day 3 and printed on day 17 of the same month
                     // gives 14 days.
                     p_intAge = intDaysAgeDiffer;
-                    p_intNum = 3;
+                    p_intAgeUnit = 3;
                 }
                 else
                 {
@@ -2381,7 +2381,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     if (intMonthDiffer == 1 && intDaysAgeDiffer < 0)
                     {
                         p_intAge = intDaysAgeDiffer + 30;
-                        p_intNum = 3;
+                        p_intAgeUnit = 3;
                     }                        
                     else
                     {
@@ -2392,7 +2392,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                         if (intDaysAgeDiffer < 0)
                             intMonthDiffer -= 1;
                         p_intAge = intMonthDiffer;
-                        p_intNum = 2;
+                        p_intAgeUnit = 2;
                     }
                 }
             }
@@ -2403,7 +2403,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 if (intAgeDiffer == 1 && intMonthDiffer < 0)
                 {
                     p_intAge = intMonthDiffer + 12;
-                    p_intNum = 2;
+                    p_intAgeUnit = 2;
                 }                    
                 else if (intAgeDiffer == 1 && intMonthDiffer == 0
                     && intDaysAgeDiffer < 0)
@@ -2411,7 +2411,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     // One year later in the same month, but before the birth day, is counted as 11
                     // months.
                     p_intAge = 11;
-                    p_intNum = 2;
+                    p_intAgeUnit = 2;
                 }                    
                 else
                 {
@@ -2421,7 +2421,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     if (intMonthDiffer < 0)
                         intAgeDiffer -= 1;
                     p_intAge = intAgeDiffer;
-                    p_intNum = 1;//年
+                    p_intAgeUnit = 1;//年
                 }
             }            
         }

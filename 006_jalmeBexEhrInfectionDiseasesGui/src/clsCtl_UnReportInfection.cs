@@ -99,7 +99,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             if (p_lngInfectionIdArr == null || p_lngInfectionIdArr.Length == 0) return blnResult;
             #endregion
             clsInfectionICD_VO[] p_objDiagnoseArr = null;
-            long[] P_lngInfctionIdExclude = null;
+            long[] lngExcludeIdArr = null;
             StringBuilder sb;
             clsInfectionAlias_VO[] p_objInfectionAlias;
             long lngInAliasFlg;
@@ -113,11 +113,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 {
                     // An empty entry such as a trailing ";" or a non-numeric entry makes
                     // Convert.ToInt64 throw. The catch below then aborts the whole re-report.
-                    string[]  array = _sysParam8006.Trim().Split(new char[] { ';' });
-                    P_lngInfctionIdExclude = new Int64[array.Length];
-                    for (int i = 0; i < P_lngInfctionIdExclude.Length; i++)
+                    string[]  strExcludeIdArr = _sysParam8006.Trim().Split(new char[] { ';' });
+                    lngExcludeIdArr = new Int64[strExcludeIdArr.Length];
+                    for (int i = 0; i < lngExcludeIdArr.Length; i++)
                     {
-                        P_lngInfctionIdExclude[i] = Convert.ToInt64(array[i]);
+                        lngExcludeIdArr[i] = Convert.ToInt64(strExcludeIdArr[i]);
                     }
                 }
             }
@@ -130,7 +130,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                 return blnResult;
             }
             //判断该日期号诊疗科室是否确诊为传染病
-            if (this.m_objDomain.m_lngGetDiseaseTypeAndICD(p_strPatientId, p_lngInfectionIdArr,P_lngInfctionIdExclude/*对东莞用通用的无需关心诊疗类型描述数据的传染病id在这里排除*/, out p_objDiagnoseArr) <= 0)
+            if (this.m_objDomain.m_lngGetDiseaseTypeAndICD(p_strPatientId, p_lngInfectionIdArr,lngExcludeIdArr/*对东莞用通用的无需关心诊疗类型描述数据的传染病id在这里排除*/, out p_objDiagnoseArr) <= 0)
             {
                 // A return of zero or less counts as failure. Excluded ids are sent so their cases
                 // do not need diagnosis-type data.
@@ -155,20 +155,20 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                     // id starts a new line, so aliases (5,A),(5,B),(7,C) print as "【A】\【B】", then
                     // "【C】". This grouping relies on aliases with equal ids arriving next to each
                     // other.
-                    bool isExist = true;
+                    bool blnNotDiagnosed = true;
                     lngInAliasFlg = 0;
                     for (int i = 0; i < p_objInfectionAlias.Length; i++)
                     {
-                        isExist = true;
+                        blnNotDiagnosed = true;
                         for (int j = 0; j < p_objDiagnoseArr.Length; j++)
                         {
                             if (p_objInfectionAlias[i].m_lngInfectionID == p_objDiagnoseArr[j].m_lngInfectiondesease_int)
                             {
-                                isExist = false;
+                                blnNotDiagnosed = false;
                                 break;
                             }
                         }
-                        if (isExist)
+                        if (blnNotDiagnosed)
                         {
                             if (p_objInfectionAlias[i].m_lngInfectionID == lngInAliasFlg) //如果重复不换行书写
                                 sb.Append(@"\").Append("【" + p_objInfectionAlias[i].m_strInfectionAlias + "】");
@@ -229,7 +229,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             bool blnResult=false;
             // This holds the infection id of the previous record. Consecutive records with the
             // same id open only one form.
-            string ss = string.Empty;
+            string strLastDeseaseDict = string.Empty;
             for (int i = 0; i < p_objRecordArr.Length; i++)
             {
                 // The shared patient object is overwritten on every pass, so after the loop it
@@ -240,10 +240,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
 
                 // Only adjacent duplicates are skipped. The same disease appearing again later
                 // opens a second form.
-                if (p_objPatient.m_strDeseaseDict == ss) 
+                if (p_objPatient.m_strDeseaseDict == strLastDeseaseDict) 
                     continue;
                 else 
-                    ss = p_objPatient.m_strDeseaseDict;
+                    strLastDeseaseDict = p_objPatient.m_strDeseaseDict;
 
                 //传染病类型  0直报 1非直报 2:慢病
                 if (p_objRecordArr[i].m_strDeseaseType_chr == "1")
@@ -260,7 +260,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
                         if (objRecord != null)
                         {
                             //获取怀疑卡子表信息
-                            view = new frmInfectionRecord(objRecord,ss);
+                            view = new frmInfectionRecord(objRecord,strLastDeseaseDict);
                         }
                         else
                         {

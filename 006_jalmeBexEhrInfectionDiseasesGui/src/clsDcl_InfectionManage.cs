@@ -28,10 +28,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             // All methods in this class are thin proxies. Each creates a fresh service proxy per
             // call and passes the current hospital id.
             long lngRes = 0;
-            Inf_clsCommonQuery objVo =clsServiceProxyFactory.Create<Inf_clsCommonQuery>();
+            Inf_clsCommonQuery objServ =clsServiceProxyFactory.Create<Inf_clsCommonQuery>();
             // This call sends null in place of the principal, unlike the same lookup in
             // clsDcl_InfectionRecord.
-            lngRes = objVo.m_lngGetAllEmp(null, clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR, out p_dtbSource);
+            lngRes = objServ.m_lngGetAllEmp(null, clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR, out p_dtbSource);
             return lngRes;
         }
 

@@ -17,13 +17,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         /// <summary>
         /// 方法：获得下拉列表
         /// </summary>
-        /// <param name="m_dtDictSet">返回结果</param>
+        /// <param name="p_dtDictSet">返回结果</param>
         /// <returns>操作结果</returns>
-        internal long m_lngGetDictSet(out DataTable m_dtDictSet)
+        internal long m_lngGetDictSet(out DataTable p_dtDictSet)
         {
-            jalmeBex.Ehr.Base.Gui.Inf_clsCommonQuery objVo = jalmeBex.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeBex.Ehr.Base.Gui.Inf_clsCommonQuery>();
+            jalmeBex.Ehr.Base.Gui.Inf_clsCommonQuery objServ = jalmeBex.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeBex.Ehr.Base.Gui.Inf_clsCommonQuery>();
             // All four dictionary categories are fetched into one table in a single round trip.
-            return objVo.m_lngGetDictInfo(this.objPrincipal, new int[] { 12, 135, 30, 29 }, clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR, out m_dtDictSet);
+            return objServ.m_lngGetDictInfo(this.objPrincipal, new int[] { 12, 135, 30, 29 }, clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR, out p_dtDictSet);
         }
         /// <summary>
         /// 方法：保存上报
@@ -161,9 +161,9 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         internal long m_lngGetEmployee(out DataTable p_dtbSource)
         {
             long lngRes = 0;
-            Inf_clsCommonQuery objVo = clsServiceProxyFactory.Create<Inf_clsCommonQuery>();
+            Inf_clsCommonQuery objServ = clsServiceProxyFactory.Create<Inf_clsCommonQuery>();
             // This call passes the principal, unlike m_lngGetEmployee in clsDcl_InfectionManage.
-            lngRes = objVo.m_lngGetAllEmp(this.objPrincipal, clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR,out p_dtbSource);
+            lngRes = objServ.m_lngGetAllEmp(this.objPrincipal, clsGlobalValueTool.m_OblGlobalHospital.m_strHOSPITALID_CHR,out p_dtbSource);
             return lngRes;
         }
         

@@ -198,7 +198,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             this.m_chkName.TabIndex = 4;
             this.m_chkName.Text = "按姓名：";
             this.m_chkName.UseVisualStyleBackColor = true;
-            this.m_chkName.CheckedChanged += new System.EventHandler(this.m_chkAge_CheckedChanged);
+            this.m_chkName.CheckedChanged += new System.EventHandler(this.m_chkName_CheckedChanged);
             // 
             // m_dgvInfRecords
             // 

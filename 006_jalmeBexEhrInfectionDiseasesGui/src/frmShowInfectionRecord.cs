@@ -283,23 +283,23 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             if (p_strValues == null || p_strValues.Length == 0) return strResult;
 
             if (strSplit == null) strSplit = "";
-            StringBuilder sbContactPhone = new StringBuilder();
+            StringBuilder sbResult = new StringBuilder();
 
             int intCount = p_strValues.Length;
             for (int i = 0; i < intCount; i++)
             {
                 if (!string.IsNullOrEmpty(p_strValues[i]))
                 {
-                    if (sbContactPhone.Length > 0)
+                    if (sbResult.Length > 0)
                     {
-                        sbContactPhone.Append(strSplit);
+                        sbResult.Append(strSplit);
                     }
 
-                    sbContactPhone.Append(p_strValues[i]);
+                    sbResult.Append(p_strValues[i]);
                 }
             }
 
-            strResult = sbContactPhone.ToString();
+            strResult = sbResult.ToString();
 
             return strResult;
         }
@@ -379,7 +379,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             }
         }
 
-        private void m_chkAge_CheckedChanged(object sender, EventArgs e)
+        private void m_chkName_CheckedChanged(object sender, EventArgs e)
         {
             if (this.m_chkName.Checked)
             {
@@ -424,21 +424,21 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             clsCommon.m_mthConvert(drCurrent["reportdate"], ref dtReportDate);
             // This string uses the current culture's default date-time format.
             string strReportDate = dtReportDate.ToString();
-            int intIllType = 0;
+            int intIllId = 0;
             // illid is what is passed on as the infection type for the view dialog.
-            clsCommon.m_mthConvert(drCurrent["illid"], ref intIllType);
+            clsCommon.m_mthConvert(drCurrent["illid"], ref intIllId);
 
-            if (intIllType <= 0) return;
+            if (intIllId <= 0) return;
 
 
-            m_mthPrint(strPatientId, strReportDate, intIllType, 2);
+            m_mthPrint(strPatientId, strReportDate, intIllId, 2);
 
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             clsCommon.m_mthProcessCmdKey(this.ActiveControl, keyData, new Keys[] { Keys.Return });
-            return base.ProcessCmdKey(ref msg, keyData); ;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void frmShowInfectionRecord_Load(object sender, EventArgs e)

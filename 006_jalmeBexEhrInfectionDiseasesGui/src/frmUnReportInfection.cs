@@ -120,12 +120,12 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             {
                 // Doubling single quotes keeps the name inside the RowFilter string literal. The
                 // surrounding % gives a "contains" match.
-                m_strFilter[1] += "patientname like '%" + this.m_txtName.Text.Trim().Replace("'", "''") + "%'"; ;
+                m_strFilter[1] += "patientname like '%" + this.m_txtName.Text.Trim().Replace("'", "''") + "%'";
             }
             //医生
             if (this.m_chkDoctor.Checked)
             {
-                m_strFilter[2] += "reportdoctor like '%" + this.m_txtDoctorName.Text.Trim().Replace("'", "''") + "%'"; ;
+                m_strFilter[2] += "reportdoctor like '%" + this.m_txtDoctorName.Text.Trim().Replace("'", "''") + "%'";
             }
 
             // With no box checked this is "", and an empty RowFilter shows every row.
@@ -389,10 +389,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colPatientCardId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colInPatientId = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colAge = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colBirthDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSex = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colIllType = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colIllName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colReportDoctor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.toolStrip1.SuspendLayout();
             this.gbpTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvInfRecords)).BeginInit();
@@ -577,10 +577,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             this.colName,
             this.colPatientCardId,
             this.colInPatientId,
-            this.colAge,
+            this.colBirthDate,
             this.colSex,
-            this.colIllType,
-            this.colAddress});
+            this.colIllName,
+            this.colReportDoctor});
             this.m_dgvInfRecords.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_dgvInfRecords.Location = new System.Drawing.Point(0, 111);
             this.m_dgvInfRecords.MultiSelect = false;
@@ -625,13 +625,13 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             this.colInPatientId.Name = "colInPatientId";
             this.colInPatientId.ReadOnly = true;
             // 
-            // colAge
+            // colBirthDate
             // 
-            this.colAge.DataPropertyName = "birth_dat";
-            this.colAge.HeaderText = "出生日期";
-            this.colAge.Name = "colAge";
-            this.colAge.ReadOnly = true;
-            this.colAge.Width = 120;
+            this.colBirthDate.DataPropertyName = "birth_dat";
+            this.colBirthDate.HeaderText = "出生日期";
+            this.colBirthDate.Name = "colBirthDate";
+            this.colBirthDate.ReadOnly = true;
+            this.colBirthDate.Width = 120;
             // 
             // colSex
             // 
@@ -641,21 +641,21 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
             this.colSex.ReadOnly = true;
             this.colSex.Width = 50;
             // 
-            // colIllType
+            // colIllName
             // 
-            this.colIllType.DataPropertyName = "infectionname";
-            this.colIllType.HeaderText = "疾病名称";
-            this.colIllType.Name = "colIllType";
-            this.colIllType.ReadOnly = true;
-            this.colIllType.Width = 120;
+            this.colIllName.DataPropertyName = "infectionname";
+            this.colIllName.HeaderText = "疾病名称";
+            this.colIllName.Name = "colIllName";
+            this.colIllName.ReadOnly = true;
+            this.colIllName.Width = 120;
             // 
-            // colAddress
+            // colReportDoctor
             // 
-            this.colAddress.DataPropertyName = "reportdoctor";
-            this.colAddress.HeaderText = "报告医生";
-            this.colAddress.Name = "colAddress";
-            this.colAddress.ReadOnly = true;
-            this.colAddress.Width = 120;
+            this.colReportDoctor.DataPropertyName = "reportdoctor";
+            this.colReportDoctor.HeaderText = "报告医生";
+            this.colReportDoctor.Name = "colReportDoctor";
+            this.colReportDoctor.ReadOnly = true;
+            this.colReportDoctor.Width = 120;
             // 
             // frmUnReportInfection
             // 
@@ -687,10 +687,10 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui
         private DataGridViewTextBoxColumn colName;
         private DataGridViewTextBoxColumn colPatientCardId;
         private DataGridViewTextBoxColumn colInPatientId;
-        private DataGridViewTextBoxColumn colAge;
+        private DataGridViewTextBoxColumn colBirthDate;
         private DataGridViewTextBoxColumn colSex;
-        private DataGridViewTextBoxColumn colIllType;
-        private DataGridViewTextBoxColumn colAddress;
+        private DataGridViewTextBoxColumn colIllName;
+        private DataGridViewTextBoxColumn colReportDoctor;
 
         #endregion Designer generated code
     }

@@ -23,7 +23,7 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngGetICDCode(IPrincipal p_objPrincipal, String p_strHospitalId, out DataTable p_dtResult) { p_dtResult = null; return 0; }
         public long m_lngGetInfectionICDCode(IPrincipal p_objPrincipal, String p_strDiseaseType, String p_strHospitalId, out DataTable p_dtResult) { p_dtResult = null; return 0; }
         public long m_lngInsertInfectionICDCode(IPrincipal p_objPrincipal, clsInfectionICD_VO[] p_objRecordArr, String p_strHospitalId, out Int64[] p_lngSeqIdArr) { p_lngSeqIdArr = null; return 0; }
-        public long m_lngDelInsertInfectionICDCode(IPrincipal p_obPrincipal, Int64[] p_lngSeqIdArr, String p_strHospitalId) { return 0; }
+        public long m_lngDelInsertInfectionICDCode(IPrincipal p_objPrincipal, Int64[] p_lngSeqIdArr, String p_strHospitalId) { return 0; }
         public long m_lngGetDiseaseTypeAndICD(IPrincipal p_objPrincipal, string p_strPatientID, string[] p_strICDArr, Int64[] p_lngSeqIDArr, String p_strHospitalId, out clsInfectionICD_VO[] p_objRecordArr) { p_objRecordArr = null; return 0; }
         public long m_lngGetAllDiseaseTypeAndICD(IPrincipal p_objPrincipal, string[] p_strTypeArr, String p_strHospitalId, out clsInfectionICD_VO[] p_objRecordArr) { p_objRecordArr = null; return 0; }
         public long m_lngGetHadReportedInfection(IPrincipal p_objPrincipal, string p_strPatientId, Int64[] p_lngInfectionIdArr, String p_strHospitalId, out DateTime[] p_dtReportDateArr, out string[] p_strReportDoctorArr) { p_dtReportDateArr = null; p_strReportDoctorArr = null; return 0; }
@@ -33,8 +33,8 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         public long m_lngQueryHasReportRecord(IPrincipal p_objPrincipal, string p_strPatientId, Int64[] p_lngInfectionIdArr, String p_strHospitalId, out clsInfectionMin_VO[] p_objRecordArr) { p_objRecordArr = null; return 0; }
         public long m_lngInsertInfecConfig(IPrincipal p_objPrincipal, clsInfectionConfig_VO[] p_ArrRecordVo, String p_strHospitalId) { return 0; }
         public long m_lngUpdateInfecConfig(IPrincipal p_objPrincipal, clsInfectionConfig_VO[] p_ArrUpdVo, String p_strHospitalId) { return 0; }
-        public long m_lngSelectInfecConfig(IPrincipal p_objPrincipal, int p_strID, String p_strHospitalId, out clsInfectionConfig_VO[] p_objResult) { p_objResult = null; return 0; }
-        public long m_lngDeleteListConfig(IPrincipal p_objPri, clsInfectionConfig_VO[] p_ArrlyVo, String p_strHospitalId) { return 0; }
+        public long m_lngSelectInfecConfig(IPrincipal p_objPrincipal, int p_intID, String p_strHospitalId, out clsInfectionConfig_VO[] p_objResult) { p_objResult = null; return 0; }
+        public long m_lngDeleteListConfig(IPrincipal p_objPrincipal, clsInfectionConfig_VO[] p_objRecordArr, String p_strHospitalId) { return 0; }
         #endregion
 
         #region 报告卡
@@ -283,14 +283,14 @@ namespace jalmeBex.Ehr.InfectionDiseases.Svc
         }
 
         /// <summary>唯一调用者传的是病人 id：该病人最近的疑似病例卡</summary>
-        public long m_lngGetDoubtRecord(IPrincipal p_objPrincipal, string p_strsSeqId, String p_strHospitalId, out clsInfectionRecord_VO p_objRecord)
+        public long m_lngGetDoubtRecord(IPrincipal p_objPrincipal, string p_strSeqId, String p_strHospitalId, out clsInfectionRecord_VO p_objRecord)
         {
             p_objRecord = null;
             try
             {
                 clsInfectionRecord_VO[] arr = clsCardMap.m_objToArray(clsDbHelper.m_dtQuery(clsCardMap.c_strSelectSql +
                     "WHERE r.patientid_chr = @p AND r.hospitalid_chr = @h AND r.illtype1_int = 1 ORDER BY r.recorddate_dat DESC LIMIT 1",
-                    "p", p_strsSeqId, "h", p_strHospitalId));
+                    "p", p_strSeqId, "h", p_strHospitalId));
                 if (arr.Length > 0) p_objRecord = arr[0];
                 return 1;
             }

@@ -28,11 +28,11 @@ namespace jalmeBex.Ehr.InfectionDiseases.Gui.Viewer
                 return;
 
             var controlPropertyName = ((controlExpression.Body as MemberExpression).Member as PropertyInfo).Name;
-            var propertyPropertyName = ((propertyExpression.Body as MemberExpression).Member as PropertyInfo).Name;
+            var sourcePropertyName = ((propertyExpression.Body as MemberExpression).Member as PropertyInfo).Name;
 
             // Formatting is enabled, and the source is written on every property change rather
             // than on validation. Adding a second binding for the same control property throws.
-            control.DataBindings.Add(controlPropertyName, source, propertyPropertyName, true, DataSourceUpdateMode.OnPropertyChanged);
+            control.DataBindings.Add(controlPropertyName, source, sourcePropertyName, true, DataSourceUpdateMode.OnPropertyChanged);
         }
     }
 }
